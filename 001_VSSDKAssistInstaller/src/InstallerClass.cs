@@ -7,6 +7,7 @@ namespace VSSDKAssistInstaller
     /// Hidden from toolbox; empty body keeps only base manifest registration.
     /// </summary>
     [ToolboxItem(false)]
+    [RunInstaller(true)]
     public class InstallerClass : ManifestInstaller
     {
     }

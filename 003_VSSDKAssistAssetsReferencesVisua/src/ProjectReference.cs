@@ -1,7 +1,6 @@
 using System;
 using EnvDTE;
 using Microsoft.Practices.RecipeFramework;
-using Microsoft.Practices.RecipeFramework.VisualStudio;
 using VSSDKAssist.Assets.References.Base;
 
 namespace VSSDKAssist.Assets.References.VisualStudio

@@ -1,0 +1,33 @@
+using System.IO;
+using EnvDTE;
+using Microsoft.Practices.RecipeFramework;
+using VSSDKAssist.Assets.Actions.Base;
+
+namespace VSSDKAssist.Assets.Actions.VisualStudio
+{
+    /// <summary>
+    /// Copies a file into a project folder under a new name and adds it to that folder.
+    /// </summary>
+    public class AddItemFromFileToProjectItemAction : ActionBase
+    {
+        [Input(Required = true)]
+        public string SourceFileName { get; set; }
+
+        [Input(Required = true)]
+        public string TargetFileName { get; set; }
+
+        [Input(Required = true)]
+        public ProjectItem InputProjectItem { get; set; }
+
+        [Output]
+        public ProjectItem ProjectItem { get; set; }
+
+        protected override void OnExecute()
+        {
+            string folder = InputProjectItem.Properties.Item("FullPath").Value.ToString();
+            string targetFile = Path.Combine(folder, TargetFileName);
+            File.Copy(SourceFileName, targetFile, true);
+            ProjectItem = InputProjectItem.ProjectItems.AddFromFile(targetFile);
+        }
+    }
+}

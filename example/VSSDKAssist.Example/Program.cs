@@ -1,0 +1,32 @@
+// The host's part: opens a folder as the solution in the Visual Studio stand-in and creates the
+// package's classes as Visual Studio and the recipe framework would.
+using System;
+using VisualStudio.Stub;
+
+namespace VSSDKAssist.Example
+{
+    public static class Program
+    {
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("usage: VSSDKAssist.Example.exe SOLUTION COMMAND [SELECTION] [Name=Value ...] [--show]");
+                return 2;
+            }
+
+            Dte dte = new Dte(args[0]);
+            ServiceProvider services = new ServiceProvider(dte);
+            switch (args[1])
+            {
+                case "references":
+                    ReferencesCommand.Run(dte, services, args.Length > 2 ? args[2] : ".");
+                    return 0;
+                default:
+                    Console.Error.WriteLine("unknown command: " + args[1]);
+                    return 2;
+            }
+        }
+    }
+}
