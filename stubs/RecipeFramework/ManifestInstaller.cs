@@ -26,13 +26,24 @@ namespace Microsoft.Practices.RecipeFramework
             }
         }
 
+        public override void Uninstall(IDictionary savedState)
+        {
+            base.Uninstall(savedState);
+            RemoveRegistration();
+        }
+
         /// <summary>
-        /// Removes the registration once uninstalling is done. Mono's installutil /u calls
-        /// OnBeforeUninstall, Install and OnAfterUninstall, so the removal sits here.
+        /// Mono's installutil /u calls OnBeforeUninstall, Install and OnAfterUninstall instead of
+        /// Uninstall, so the registration is removed here too.
         /// </summary>
         protected override void OnAfterUninstall(IDictionary savedState)
         {
             base.OnAfterUninstall(savedState);
+            RemoveRegistration();
+        }
+
+        private void RemoveRegistration()
+        {
             Registry.LocalMachine.DeleteSubKeyTree(PackagesKey + @"\" + PackageName, false);
         }
     }
