@@ -1,6 +1,7 @@
 // The host's part: opens a folder as the solution in the Visual Studio stand-in and creates the
 // package's classes as Visual Studio and the recipe framework would.
 using System;
+using System.Linq;
 using VisualStudio.Stub;
 
 namespace VSSDKAssist.Example
@@ -23,9 +24,22 @@ namespace VSSDKAssist.Example
                 case "references":
                     ReferencesCommand.Run(dte, services, args.Length > 2 ? args[2] : ".");
                     return 0;
+                case "browser":
+                    PlatformCommands.Browser(services);
+                    return 0;
+                case "options":
+                    PlatformCommands.Options();
+                    return 0;
                 default:
-                    Console.Error.WriteLine("unknown command: " + args[1]);
-                    return 2;
+                    if (!RecipeCommand.Recipes.ContainsKey(args[1]))
+                    {
+                        Console.Error.WriteLine("unknown command: " + args[1]);
+                        return 2;
+                    }
+                    string[] rest = args.Skip(2).Where(a => a != "--show").ToArray();
+                    bool ran = RecipeCommand.Run(dte, services, args[1], rest.Length > 0 && !rest[0].Contains("=") ? rest[0] : ".",
+                        rest.Where(a => a.Contains("=")), args.Contains("--show"));
+                    return ran ? 0 : 1;
             }
         }
     }

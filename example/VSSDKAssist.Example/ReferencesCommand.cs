@@ -2,6 +2,7 @@ using System;
 using Microsoft.Practices.RecipeFramework;
 using VisualStudio.Stub;
 using VSSDKAssist.Assets.References.VisualStudio;
+using VSSDKAssist.Recipes.Common.References;
 
 namespace VSSDKAssist.Example
 {
@@ -18,6 +19,13 @@ namespace VSSDKAssist.Example
                 new ProjectReference("CreateSnk"),
                 new SolutionReference("LaunchVSOnExpHive"),
                 new ProjectFolderReference("ProjectFolder"),
+                new ResxProjectItemReference("ResxProjectItem"),
+                new CtcProjectItemReference("CtcProjectItem"),
+                new DslLanguageProjectReference("DslLanguageProject"),
+                new SetupProjectReference("SetupProject"),
+                new SolutionOrSolutionFolderReference("SolutionOrSolutionFolder"),
+                new VSModelingPackageProjectReference("VSModelingPackageProject"),
+                new VSPackageClassReference("CreateVSPackageDeploymentInfo"),
             };
         }
 

@@ -6,7 +6,6 @@ namespace VSSDKAssist.Recipes.CreateExtender {
     using Microsoft.Practices.WizardFramework;
     using VSSDKAssist.Recipes.Common.CustomPages;
     using VSSDKAssist.Recipes.Common.Helpers;
-    using Microsoft.Practices.ComponentModel;
     using VSSDKAssist.Properties;
     using System.ComponentModel;
     using System.ComponentModel.Design;

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Microsoft.Practices.ComponentModel;
 using Microsoft.Practices.WizardFramework;
 using System.Windows.Forms;
 using VSSDKAssist.Assets.Converters;

@@ -1,5 +1,4 @@
 using System.ComponentModel.Design;
-using Microsoft.Practices.RecipeFramework.VisualStudio;
 using System.Security.Permissions;
 using System.Diagnostics;
 using EnvDTE;
@@ -7,7 +6,6 @@ using Microsoft.VisualStudio.Modeling;
 using VSLangProj;
 
 using System.IO;
-using Microsoft.Practices.RecipeFramework.VisualStudio.Templates;
 using VSSDKAssist.Assets.Actions.Base;
 using VSSDKAssist.Assets.Actions.General;
 

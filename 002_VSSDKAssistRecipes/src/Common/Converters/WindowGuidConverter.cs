@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
-using VSSDKAssist.Assets.Utility;
-using VSSDKAssist.Common.Utility;
 using VSSDKAssist.Assets.Converters;
 using VSSDKAssist.Enums;
 

@@ -1,14 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Microsoft.WizardFramework;
 using Microsoft.Practices.WizardFramework;
 using EnvDTE;
 using EnvDTE80;
 using System.ComponentModel.Design;
 
-using Microsoft.Practices.RecipeFramework.VisualStudio.Templates;
-using Microsoft.Practices.RecipeFramework.Extensions;
-using Microsoft.Practices.RecipeFramework.Var;
 
 using Microsoft.Practices.RecipeFramework;
 

@@ -20,7 +20,7 @@ namespace VSSDKAssist.Recipes.Common.References
             // A project without this global variable is never offered the step.
             if (prj.Globals.get_VariableExists(IsVsPackageSetup))
             {
-                string setup = (string)prj.Globals.get_VariableValue(IsVsPackageSetup);
+                string setup = (string)prj.Globals[IsVsPackageSetup];
                 bool isSetup;
                 // Only text that parses as a boolean true enables the step. Unparsable text such
                 // as "yes" or "1" leaves it disabled.

@@ -4,18 +4,14 @@ using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using Microsoft.Practices.RecipeFramework;
-using Microsoft.Practices.RecipeFramework.Configuration;
 using Microsoft.Practices.RecipeFramework.Library;
 using Microsoft.Practices.RecipeFramework.Library.Editors;
 using Microsoft.Practices.RecipeFramework.Library.Converters;
-using Microsoft.Practices.RecipeFramework.Library.ValueProviders;
 using Microsoft.Practices.WizardFramework;
 using VSSDKAssist.Recipes.Common.CustomPages;
 using VSSDKAssist.Recipes.Common.Helpers;
 using VSSDKAssist.Assets;
 using VSSDKAssist.Assets.Editors;
-using VSSDKAssist.Assets.VisualStudio.Resources;
-using VSSDKAssist.Assets.VisualStudio.ProjectItemTypes;
 
 namespace VSSDKAssist.Recipes.CustomProject.CreateBitmapStrip
 {

@@ -8,17 +8,14 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using EnvDTE;
 using Microsoft.Practices.RecipeFramework;
-using Microsoft.Practices.RecipeFramework.Configuration;
 using Microsoft.Practices.RecipeFramework.Library;
 using Microsoft.Practices.RecipeFramework.Library.Editors;
 using Microsoft.Practices.RecipeFramework.Library.Converters;
-using Microsoft.Practices.RecipeFramework.Library.ValueProviders;
 using Microsoft.Practices.WizardFramework;
 using VSSDKAssist.Recipes.Common.CustomPages;
 using VSSDKAssist.Recipes.Common.Helpers;
 using VSSDKAssist.Assets;
 using VSSDKAssist.Assets.Editors;
-using VSSDKAssist.Assets.VisualStudio.Resources;
 
 namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
 {

@@ -9,7 +9,6 @@ using Microsoft.Practices.RecipeFramework;
 using Microsoft.Practices.WizardFramework;
 using Microsoft.Practices.RecipeFramework.Library.Editors;
 using Microsoft.Practices.RecipeFramework.Library.Converters;
-using Microsoft.Practices.RecipeFramework.VisualStudio;
 using VSLangProj;
 using VSSDKAssist.Recipes.Common.CustomPages;
 using VSSDKAssist.Assets.Editors;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using Microsoft.Practices.RecipeFramework;
 using Microsoft.Practices.RecipeFramework.Services;
-using Microsoft.Practices.RecipeFramework.VisualStudio;
 using VSSDKAssist.Assets.ValueProviders.Base;
 using EnvDTE;
 using System.ComponentModel.Design;
