@@ -71,14 +71,17 @@ namespace VisualStudio.Stub
         public void DeletePlatform(string Name) => throw new NotImplementedException();
     }
 
-    /// <summary>The active configuration: its OutputPath comes from the project file (default bin\Debug\).</summary>
+    /// <summary>
+    /// The active configuration: its OutputPath comes from the project file (default bin\Debug\), given with this
+    /// machine's separator, since programs started with it as an argument would take a backslash for an escape.
+    /// </summary>
     class Config : Configuration
     {
         readonly Proj project;
 
         public Config(Proj project) => this.project = project;
 
-        public Properties Properties => new Props(this, ("OutputPath", () => project.Tag("OutputPath") ?? @"bin\Debug\"));
+        public Properties Properties => new Props(this, ("OutputPath", () => (project.Tag("OutputPath") ?? @"bin\Debug\").Replace('\\', Path.DirectorySeparatorChar)));
         public DTE DTE => project.Dte;
         public ConfigurationManager Collection => project;
         public object Owner => project;

@@ -38,7 +38,7 @@ namespace VisualStudio.Stub
             p.Object is SolutionFolder ? Projects(p.ProjectItems.Cast<ProjectItem>().Select(i => i.SubProject).Where(s => s != null)) : new[] { p });
 
         static string Output(Project p) => Path.Combine(Value(p.Properties, "LocalPath"),
-            Value(p.ConfigurationManager.ActiveConfiguration.Properties, "OutputPath").Replace('\\', '/'), Value(p.Properties, "OutputFileName"));
+            Value(p.ConfigurationManager.ActiveConfiguration.Properties, "OutputPath"), Value(p.Properties, "OutputFileName"));
 
         static string Value(Properties properties, string name) => properties.Item(name).Value.ToString();
     }

@@ -23,7 +23,7 @@ namespace VSSDKAssist.Tests
         [Fact]
         public void BrowserShowsTheBuiltPackagesAndRefreshes()
         {
-            using (TestSolution solution = SampleSolution())
+            using (TestSolution solution = TestSolution.WithSamplePackage())
             using (Form form = Browser(solution))
             {
                 TreeView tree = Find<TreeView>(form, "trvPackageAssets");
@@ -53,7 +53,7 @@ namespace VSSDKAssist.Tests
         [Fact]
         public void UnknownGuidsAreShownInUpperCase()
         {
-            using (TestSolution solution = SampleSolution())
+            using (TestSolution solution = TestSolution.WithSamplePackage())
             using (Form form = Browser(solution))
             {
                 TreeView tree = Find<TreeView>(form, "trvPackageAssets");
@@ -125,18 +125,6 @@ namespace VSSDKAssist.Tests
                     }
                 }
             }
-        }
-
-        /// <summary>A solution folder holding the sample package project and its built assembly.</summary>
-        private static TestSolution SampleSolution()
-        {
-            string sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "SamplePackage");
-            TestSolution solution = new TestSolution();
-            foreach (string file in new[] { "SamplePackage.csproj", "SamplePackage.cs", "VsPackage.resx", Path.Combine("bin", "Debug", "SamplePackage.dll") })
-            {
-                File.Copy(Path.Combine(sample, file), solution.Write(Path.Combine("SamplePackage", file)), true);
-            }
-            return solution;
         }
 
         private static Form Browser(TestSolution solution)

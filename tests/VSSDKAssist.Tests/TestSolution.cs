@@ -1,5 +1,9 @@
 using System;
 using System.IO;
+using Xunit;
+
+// The tests share the registry, the console and the X display.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace VSSDKAssist.Tests
 {
@@ -8,13 +12,28 @@ namespace VSSDKAssist.Tests
     /// </summary>
     public sealed class TestSolution : IDisposable
     {
-        public TestSolution()
+        /// <summary>The checkout's root, five folders above the test assembly.</summary>
+        public static readonly string Root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", ".."));
+
+        public TestSolution(string name = "vssdkassist-")
         {
-            Folder = Path.Combine(Path.GetTempPath(), "vssdkassist-" + Guid.NewGuid().ToString("N"));
+            Folder = Path.Combine(Path.GetTempPath(), name + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
         }
 
         public string Folder { get; }
+
+        /// <summary>A solution holding the sample package project (tests/SamplePackage) and its built assembly.</summary>
+        public static TestSolution WithSamplePackage(string name = "vssdkassist-")
+        {
+            string sample = Path.Combine(Root, "tests", "SamplePackage");
+            TestSolution solution = new TestSolution(name);
+            foreach (string file in new[] { "SamplePackage.csproj", "SamplePackage.cs", "VsPackage.resx", Path.Combine("bin", "Debug", "SamplePackage.dll") })
+            {
+                File.Copy(Path.Combine(sample, file), solution.Write(Path.Combine("SamplePackage", file)), true);
+            }
+            return solution;
+        }
 
         /// <summary>Writes a file (and its folders) below the solution folder and returns its full path.</summary>
         public string Write(string relativePath, string text = "")
