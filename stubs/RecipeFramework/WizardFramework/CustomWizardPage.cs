@@ -1,5 +1,6 @@
 // Stands in for the wizard framework's CustomWizardPage: the base of the recipe's wizard pages.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -24,8 +25,24 @@ namespace Microsoft.Practices.WizardFramework
         /// <summary>The picture shown on the info panel.</summary>
         public Image Logo { get => infoPanel.BackgroundImage; set => infoPanel.BackgroundImage = value; }
 
-        /// <summary>Whether the page's values let the wizard go on.</summary>
-        public virtual bool IsDataValid => true;
+        /// <summary>Whether the page's values let the wizard go on: no value editor holds text that does not convert,
+        /// nor is empty where a value is required.</summary>
+        public virtual bool IsDataValid
+        {
+            get
+            {
+                foreach (var editor in Editors(this))
+                    if (editor.Text.Length > 0 ? editor.Value == null : editor.ValueRequired) return false;
+                return true;
+            }
+        }
+
+        static IEnumerable<ValueEditor> Editors(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+                if (control is ValueEditor editor) yield return editor;
+                else foreach (var inner in Editors(control)) yield return inner;
+        }
 
         public void BeginInit() { }
         public void EndInit() { }

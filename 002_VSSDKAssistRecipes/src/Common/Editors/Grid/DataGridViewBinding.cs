@@ -6,24 +6,66 @@ using System.Windows.Forms;
 namespace VSSDKAssist.Recipes.Common.Editors.Grid
 {
     /// <summary>
-    /// Binds a grid to a list: rows added, edited or deleted in the grid change the list and raise DataChanged.
+    /// Binds a grid to a list: one row per item, each column showing the item's property named by its DataPropertyName.
+    /// Rows added, edited or deleted in the grid change the list and raise DataChanged.
     /// </summary>
-    public class DataGridViewBinding<T>
+    public class DataGridViewBinding<T> where T : new()
     {
+        private DataGridView grid;
+        private List<T> list;
+
         public event EventHandler DataChanged;
 
         public void Bind(DataGridView grid, List<T> list)
         {
-            grid.AutoGenerateColumns = false;
-            if (list == null)
+            if (this.grid == null)
             {
-                grid.DataSource = null;
-                return;
+                grid.CellEndEdit += OnGridChanged;
+                grid.RowsRemoved += OnGridChanged;
             }
-            BindingList<T> bindingList = new BindingList<T>(list);
-            bindingList.ListChanged += delegate { OnDataChanged(); };
-            grid.CellValueChanged += delegate { OnDataChanged(); };
-            grid.DataSource = bindingList;
+            this.grid = grid;
+            this.list = null;
+            grid.Rows.Clear();
+            if (list == null)
+                return;
+            foreach (T item in list)
+            {
+                DataGridViewRow row = grid.Rows[grid.Rows.Add()];
+                foreach (DataGridViewColumn column in grid.Columns)
+                    row.Cells[column.Index].Value = Property(column).GetValue(item);
+            }
+            this.list = list;
+        }
+
+        // The list is read back from the rows once the grid has finished the edit or removal.
+        private void OnGridChanged(object sender, EventArgs e)
+        {
+            if (list == null)
+                return;
+            if (grid.IsHandleCreated)
+                grid.BeginInvoke((MethodInvoker)ReadRows);
+            else
+                ReadRows();
+        }
+
+        private void ReadRows()
+        {
+            list.Clear();
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                if (row.IsNewRow)
+                    continue;
+                T item = new T();
+                foreach (DataGridViewColumn column in grid.Columns)
+                    Property(column).SetValue(item, row.Cells[column.Index].Value);
+                list.Add(item);
+            }
+            OnDataChanged();
+        }
+
+        private static PropertyDescriptor Property(DataGridViewColumn column)
+        {
+            return TypeDescriptor.GetProperties(typeof(T))[column.DataPropertyName];
         }
 
         private void OnDataChanged()

@@ -12,7 +12,7 @@ namespace VSSDKAssist.Recipes.Common.Editors.Grid
     }
 
     /// <summary>
-    /// The rows show the items of a list, in order.
+    /// The rows show the items of a list, in order; the grid's row for a new item shows none.
     /// </summary>
     public class ListBindingStrategy : IBindingStrategy
     {
@@ -25,7 +25,7 @@ namespace VSSDKAssist.Recipes.Common.Editors.Grid
 
         public object GetRowObject(DataGridViewRow row)
         {
-            return row.Index >= 0 && row.Index < list.Count ? list[row.Index] : null;
+            return !row.IsNewRow && row.Index >= 0 && row.Index < list.Count ? list[row.Index] : null;
         }
     }
 }

@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EnvDTE;
+using Microsoft.Practices.WizardFramework;
+using VisualStudio.Stub;
+using VSSDKAssist.Enums;
+using VSSDKAssist.Example;
+using VSSDKAssist.Recipes.Common.Converters;
+using VSSDKAssist.Recipes.ConfigureSplashAboutScreens;
+using VSSDKAssist.Recipes.CreateVSCustomTool;
+using VSSDKAssist.Recipes.CreateVSPackageDeploymentInfo;
+using VSSDKAssist.Recipes.CustomProject.CreateBitmapStrip;
+using Xunit;
+using RegistrationMethod = Microsoft.VisualStudio.Shell.RegistrationMethod;
+
+namespace VSSDKAssist.Tests
+{
+    /// <summary>
+    /// The wizard pages of the recipes: the arguments they store and when they let the wizard go on.
+    /// </summary>
+    public sealed class PagesTests : IDisposable
+    {
+        private readonly TestSolution solution = new TestSolution();
+        private readonly string icon;
+
+        public PagesTests()
+        {
+            solution.Write("Pkg/Pkg.csproj", "<Project />");
+            solution.Write("Pkg/Things/OldExtender.cs");
+            solution.Write("Pkg/Things/OldProject.cs");
+            solution.Write("Pkg/Things/OldGen.cs");
+            solution.Write("Pkg/Resources/Old.bmp");
+            solution.Write("Pkg/Resources/VSPackage.resx");
+            icon = solution.Write("red.ico");
+            using (Stream stream = File.Create(icon))
+            {
+                SystemIcons.Application.Save(stream);
+            }
+        }
+
+        public void Dispose()
+        {
+            solution.Dispose();
+        }
+
+        [Fact]
+        public void ExtenderNameIsSuffixedOnce()
+        {
+            Assert.Equal("ToolExtender", Run("CreateExtender", "ExtenderName=Tool", "DestinationFolder=Things", "TypeOfExtender=Project").GetValue("ExtenderName"));
+            IDictionaryService arguments = Run("CreateExtender", "ExtenderName=ToolExtender", "DestinationFolder=Things", "TypeOfExtender=Project");
+            Assert.Equal("ToolExtender", arguments.GetValue("ExtenderName"));
+            Assert.Equal("Things", arguments.GetValue("DestinationFolder"));
+            Assert.Equal(ExtenderType.Project, arguments.GetValue("TypeOfExtender"));
+        }
+
+        [Fact]
+        public void CustomToolArgumentsAreChecked()
+        {
+            IDictionaryService arguments = Run("CreateVSCustomTool", "CodeGeneratorName=MyGen", "AssociatedFileExtension=.foo", "DestinationFolder=Things",
+                "GeneratesDesignTimeSource=true", "VBProjectContext=true");
+            Assert.Equal("foo|Things|True|True|", Values(arguments, "AssociatedFileExtension", "DestinationFolder", "GeneratesDesignTimeSource", "VBProjectContext", "VCSProjectContext"));
+        }
+
+        [Fact]
+        public void ToolWindowArgumentsComeFromTheKnownGuids()
+        {
+            IDictionaryService arguments = Run("CreateVSToolWindow", "ToolWindowCaption=My Window", "BitmapDestinationFolder=Resources",
+                "ResxProjectItem=Resources/VSPackage.resx", "BitmapFileName=" + icon, "WindowGuid=" + WindowGuid.Values["Output"],
+                "UIContextGuid=" + UIContextGuid.Values["SolutionExists"], "DockStyle=Tabbed", "Orientation=Right", "MultiInstances=true", "Transient=false");
+            Assert.Equal(WindowGuid.Values["Output"], arguments.GetValue("WindowGuid"));
+            Assert.Equal(UIContextGuid.Values["SolutionExists"], arguments.GetValue("UIContextGuid"));
+            Assert.Equal("Tabbed|Right|True|False|VSPackage.resx|Resources", Values(arguments, "DockStyle", "Orientation", "MultiInstances", "Transient", "ResxProjectItem", "BitmapDestinationFolder"));
+        }
+
+        [Fact]
+        public void CustomProjectNameIsSuffixedAndItsExtensionLosesTheDot()
+        {
+            IDictionaryService arguments = Run("CreateCustomProject", "ProjectName=Foo", "ProjectFriendlyName=Foo project", "ProjectFileExtension=.myproj",
+                "DestinationFolder=Things", "BitmapDestinationFolder=Resources", "SourceIconFileName=" + icon);
+            Assert.Equal("FooProject|Foo project|myproj|Resources", Values(arguments, "ProjectName", "ProjectFriendlyName", "ProjectFileExtension", "BitmapDestinationFolder"));
+        }
+
+        [Fact]
+        public void FlavorProjectGetsTheTemplateExtensionOfItsLanguage()
+        {
+            IDictionaryService arguments = Run("CreateFlavorProject", "ProjectName=BarProject", "TypeOfFlavor=VBasic", "DestinationFolder=Things",
+                "IconDestinationFolder=Resources", "SourceIconFileName=" + icon);
+            Assert.Equal("BarProject|vb|Resources", Values(arguments, "ProjectName", "TemplateExtension", "IconDestinationFolder"));
+        }
+
+        [Theory]
+        [InlineData("CreateExtender", "ExtenderName=Old", "ExtenderName")]
+        [InlineData("CreateExtender", "ExtenderName=1 bad", "ExtenderName")]
+        [InlineData("CreateCustomProject", "ProjectName=Old", "ProjectName")]
+        [InlineData("CreateCustomProject", "ProjectFileExtension=my proj", "ProjectFileExtension")]
+        [InlineData("CreateFlavorProject", "ProjectName=Old", "ProjectName")]
+        [InlineData("CreateVSCustomTool", "DestinationFolder=Th ings", "DestinationFolder")]
+        public void AMistakeLeavesTheArgumentEmptyAndThePageNotValid(string recipe, string mistake, string argument)
+        {
+            Assert.Null(Run(recipe, false, "DestinationFolder=Things", "ProjectName=Foo", "ProjectFileExtension=p", "TypeOfFlavor=CSharp", mistake).GetValue(argument));
+        }
+
+        [Fact]
+        public void CustomToolNameOfAnExistingFileIsRefused()
+        {
+            using (Host host = new Host(solution))
+            {
+                CreateVSCustomToolCP1 page = host.Page<CreateVSCustomToolCP1>();
+                host.SetValue("DestinationFolder", "Things");
+                Find<ValueEditor>(page, "veCustomToolName").Text = "NewGen";
+                Assert.Equal("NewGen", host.GetValue("CodeGeneratorName"));
+                Find<ValueEditor>(page, "veCustomToolName").Text = "OldGen";
+                Assert.Null(host.GetValue("CodeGeneratorName"));
+            }
+        }
+
+        [Fact]
+        public void DeploymentInfoPageStoresTheChosenFileAndMethod()
+        {
+            using (Host host = new Host(solution))
+            {
+                CreateVSPackageDeploymentInfoCP page = host.Page<CreateVSPackageDeploymentInfoCP>();
+                page.DeploymentInformation = DeploymentInfo.WixFile;
+                page.RegistrationMethod = RegistrationMethod.CodeBase;
+                Assert.Equal("WixFile|CodeBase", Values(host, "DeploymentInformation", "RegistrationMethod"));
+                Assert.True(page.IsDataValid);
+            }
+        }
+
+        [Fact]
+        public void SplashPageStoresTheFolderResxAndIcon()
+        {
+            using (Host host = new Host(solution))
+            {
+                ConfigureSplashAboutScreensCP2 page = host.Page<ConfigureSplashAboutScreensCP2>();
+                page.GenerateSplash = true;
+                page.BitmapDestinationFolder = (ProjectItem)host.Dte.Select("Pkg/Resources");
+                page.ResxProjectItem = (ProjectItem)host.Dte.Select("Pkg/Resources/VSPackage.resx");
+                page.BitmapFileName = icon;
+                Assert.Equal("True|Resources|VSPackage.resx|" + icon, Values(host, "GenerateSplash", "BitmapDestinationFolder", "ResxProjectItem", "BitmapFileName"));
+                Assert.True(page.IsDataValid);
+            }
+        }
+
+        [Fact]
+        public void BitmapStripPagesRefuseANameWhoseBitmapExists()
+        {
+            using (Host host = new Host(solution))
+            {
+                CreateBitmapStripCP1 names = host.Page<CreateBitmapStripCP1>();
+                CreateBitmapStripCP2 icons = host.Page<CreateBitmapStripCP2>();
+                names.BitmapDestinationFolder = (ProjectItem)host.Dte.Select("Pkg/Resources");
+                names.BitmapStripName = "Strip";
+                icons.IconInfoList = new List<IconInfo> { new IconInfo { FileName = icon } };
+                Assert.Equal("Strip|Resources", Values(host, "BitmapStripName", "BitmapDestinationFolder"));
+                Assert.True(names.IsDataValid && icons.IsDataValid);
+                names.BitmapStripName = "Old";
+                Assert.Null(host.GetValue("BitmapStripName"));
+                Assert.False(names.IsDataValid);
+            }
+        }
+
+        [Fact]
+        public void IconGridShowsTheErrorsOfItsCells()
+        {
+            using (Host host = new Host(solution))
+            {
+                CreateBitmapStripCP2 page = host.Page<CreateBitmapStripCP2>();
+                string png = solution.Write("green.png");
+                page.IconInfoList = new List<IconInfo> { new IconInfo { FileName = icon }, new IconInfo { FileName = icon + ".missing.ico" }, new IconInfo { FileName = png }, new IconInfo() };
+                Assert.False(page.IsDataValid);
+                DataGridView grid = Find<DataGridView>(page, "gridIconInfo");
+                Assert.Equal(new[] { "", "The file does not exist.", "The value is not valid." }, grid.Rows.Cast<DataGridViewRow>().Take(3).Select(r => r.Cells[0].ErrorText));
+                Assert.NotEmpty(grid.Rows[3].Cells[0].ErrorText);
+            }
+        }
+
+        [Fact]
+        public void GuidConvertersOfferTheKnownGuidsAndRejectOtherText()
+        {
+            TypeConverter window = new WindowGuidConverter(), context = new UIContextGuidConverter();
+            Assert.Equal(WindowGuid.Values.Values, window.GetStandardValues(null).Cast<Guid>());
+            Assert.Equal(UIContextGuid.Values.Values, context.GetStandardValues(null).Cast<Guid>());
+            Assert.Equal(WindowGuid.Values["Output"], window.ConvertFrom(WindowGuid.Values["Output"].ToString()));
+            Assert.Null(window.ConvertFrom("Output"));
+            Assert.Null(context.ConvertFrom("not a guid"));
+        }
+
+        private IDictionaryService Run(string recipe, params string[] arguments)
+        {
+            return Run(recipe, true, arguments);
+        }
+
+        /// <summary>Runs the recipe's pages through the example's runner; checks whether they were all valid.</summary>
+        private IDictionaryService Run(string recipe, bool valid, params string[] arguments)
+        {
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Null);
+            try
+            {
+                Dte dte = new Dte(solution.Folder);
+                ServiceProvider services = new ServiceProvider(dte);
+                Assert.Equal(valid, RecipeCommand.Run(dte, services, recipe, "Pkg", arguments, false));
+                return (IDictionaryService)services.GetService(typeof(IDictionaryService));
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+        }
+
+        /// <summary>The arguments' values joined by '|'; project items by name.</summary>
+        private static string Values(IDictionaryService arguments, params string[] names)
+        {
+            return string.Join("|", names.Select(n => arguments.GetValue(n) is ProjectItem item ? (object)item.Name : arguments.GetValue(n)));
+        }
+
+        private static T Find<T>(Control page, string name) where T : Control
+        {
+            return (T)page.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>The pages of a wizard on the solution's project Pkg, sited as the recipe host sites them, with the arguments.</summary>
+        private sealed class Host : Container, IDictionaryService
+        {
+            private readonly Dictionary<object, object> values = new Dictionary<object, object>();
+            private readonly ServiceProvider services;
+            private readonly WizardForm wizard = new WizardForm();
+
+            public Host(TestSolution solution)
+            {
+                Dte = new Dte(solution.Folder);
+                services = new ServiceProvider(Dte);
+                values["VSPackageProject"] = Dte.Select("Pkg");
+                values["LanguageExtension"] = "cs";
+            }
+
+            public Dte Dte { get; }
+
+            public T Page<T>() where T : CustomWizardPage
+            {
+                T page = (T)Activator.CreateInstance(typeof(T), wizard);
+                Add(page);
+                wizard.AddPage(page);
+                return page;
+            }
+
+            protected override object GetService(Type service)
+            {
+                return service == typeof(IDictionaryService) ? this : services.GetService(service) ?? base.GetService(service);
+            }
+
+            public object GetKey(object value)
+            {
+                return null;
+            }
+
+            public object GetValue(object key)
+            {
+                return values.TryGetValue(key, out object value) ? value : null;
+            }
+
+            public void SetValue(object key, object value)
+            {
+                values[key] = value;
+            }
+
+            protected override void Dispose(bool disposing)
+            {
+                base.Dispose(disposing);
+                wizard.Dispose();
+            }
+        }
+    }
+}
