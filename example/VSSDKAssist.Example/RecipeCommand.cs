@@ -200,7 +200,7 @@ namespace VSSDKAssist.Example
             {
                 int equals = argument.IndexOf('=');
                 string name = argument.Substring(0, equals);
-                dictionary.SetValue(name, Convert(dte, project, ArgumentType(recipe, name), argument.Substring(equals + 1)));
+                dictionary.SetValue(name, Convert(project, ArgumentType(recipe, name), argument.Substring(equals + 1)));
             }
 
             Container container = new Container();
@@ -320,11 +320,16 @@ namespace VSSDKAssist.Example
             return property != null ? property.PropertyType : typeof(string);
         }
 
-        private static object Convert(Dte dte, Project project, Type type, string text)
+        private static object Convert(Project project, Type type, string text)
         {
             if (type == typeof(ProjectItem))
             {
-                return dte.Select(Path.Combine(project.Properties.Item("FullPath").Value.ToString(), text).Substring(dte.Solution.FullName.Length - Path.GetFileName(dte.Solution.FullName).Length));
+                ProjectItem item = null;
+                foreach (string name in text.Split('/'))
+                {
+                    item = (item == null ? project.ProjectItems : item.ProjectItems).Item(name);
+                }
+                return item;
             }
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
             {
