@@ -13,6 +13,7 @@ using Microsoft.Practices.RecipeFramework;
 using Microsoft.Practices.RecipeFramework.Services;
 using Microsoft.Practices.WizardFramework;
 using VisualStudio.Stub;
+using VSSDKAssist.Assets.Helpers;
 using VSSDKAssist.Assets.References.VisualStudio;
 using VSSDKAssist.Assets.ValueProviders.Base;
 using VSSDKAssist.Recipes.Common.Actions;
@@ -28,6 +29,7 @@ using VSSDKAssist.Recipes.CustomProject.CreateCustomProject;
 using VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject;
 using VSSDKAssist.Recipes.LaunchVSOnExpHive;
 using Action = Microsoft.Practices.RecipeFramework.Action;
+using Package = Microsoft.VisualStudio.Shell.Package;
 
 namespace VSSDKAssist.Example
 {
@@ -60,9 +62,9 @@ namespace VSSDKAssist.Example
             public ActionStep[] Actions = new ActionStep[0];
         }
 
-        private static Func<IDictionaryService, object> Arg(string name)
+        private static Func<IDictionaryService, object> Arg(string name, string format = null)
         {
-            return d => d.GetValue(name);
+            return new ArgumentInput { Name = name, Format = format }.Get;
         }
 
         public static readonly Dictionary<string, Recipe> Recipes = new Dictionary<string, Recipe>
@@ -130,7 +132,7 @@ namespace VSSDKAssist.Example
                         Create = () => new AddBitmapStripAction(),
                         Inputs =
                         {
-                            ["BitmapFileName"] = d => d.GetValue("BitmapStripName") + ".bmp",
+                            ["BitmapFileName"] = Arg("BitmapStripName", "{0}.bmp"),
                             ["InputProjectItem"] = Arg("BitmapDestinationFolder"),
                         },
                     },
@@ -168,7 +170,8 @@ namespace VSSDKAssist.Example
         };
 
         /// <summary>
-        /// Runs the recipe on the selection; returns false when the recipe is not offered there or a page is not valid.
+        /// Runs the recipe on the selection; returns false when the recipe is not offered there, an argument does not
+        /// convert, a page is not valid or a required input has no value.
         /// </summary>
         public static bool Run(Dte dte, ServiceProvider services, string recipeName, string selection, IEnumerable<string> arguments, bool show)
         {
@@ -191,16 +194,28 @@ namespace VSSDKAssist.Example
             {
                 dictionary.SetValue("LanguageExtension", project.FullName.EndsWith(".vbproj") ? "vb" : "cs");
             }
-            ProjectItem selectedItem = target as ProjectItem;
-            if (selectedItem != null && selectedItem.FileCodeModel != null)
+            if (target is ProjectItem)
             {
-                dictionary.SetValue("CodeClass", FirstClass(selectedItem.FileCodeModel.CodeElements));
+                dictionary.SetValue("CodeClass", PackageClass(services, (ProjectItem)target));
             }
             foreach (string argument in arguments)
             {
                 int equals = argument.IndexOf('=');
                 string name = argument.Substring(0, equals);
-                dictionary.SetValue(name, Convert(project, ArgumentType(recipe, name), argument.Substring(equals + 1)));
+                string text = argument.Substring(equals + 1);
+                if (text.Length == 0)
+                {
+                    continue;
+                }
+                try
+                {
+                    dictionary.SetValue(name, Convert(project, ArgumentType(recipe, name), text));
+                }
+                catch (Exception)
+                {
+                    Console.WriteLine("argument {0} cannot be \"{1}\"", name, text);
+                    return false;
+                }
             }
 
             Container container = new Container();
@@ -227,6 +242,8 @@ namespace VSSDKAssist.Example
             }
 
             WizardForm wizard = new WizardForm();
+            Shown shown = new Shown(dictionary, wizard.Pages);
+            wizard.ArgumentsComplete = () => MissingArgument(recipe, shown) == null;
             bool valid = true;
             foreach (Type pageType in recipe.Pages)
             {
@@ -274,22 +291,24 @@ namespace VSSDKAssist.Example
             {
                 Console.WriteLine("argument {0} = {1}", name, Show(dictionary.GetValue(name)));
             }
+            string missing = MissingArgument(recipe, shown);
+            if (missing != null)
+            {
+                Console.WriteLine("argument {0} has no value", missing);
+                return false;
+            }
 
             foreach (ActionStep step in recipe.Actions)
             {
                 using (Action action = step.Create())
                 {
                     action.Site = site;
-                    foreach (PropertyInfo property in action.GetType().GetProperties())
+                    foreach (PropertyInfo property in Inputs(action))
                     {
-                        if (property.IsDefined(typeof(InputAttribute), true))
+                        object value = Input(step, property, shown);
+                        if (value != null)
                         {
-                            Func<IDictionaryService, object> input;
-                            object value = step.Inputs.TryGetValue(property.Name, out input) ? input(dictionary) : dictionary.GetValue(property.Name);
-                            if (value != null)
-                            {
-                                property.SetValue(action, value);
-                            }
+                            property.SetValue(action, value);
                         }
                     }
                     action.Execute();
@@ -304,6 +323,37 @@ namespace VSSDKAssist.Example
                 }
             }
             return true;
+        }
+
+        private static IEnumerable<PropertyInfo> Inputs(Action action)
+        {
+            return action.GetType().GetProperties().Where(p => p.IsDefined(typeof(InputAttribute), true));
+        }
+
+        private static object Input(ActionStep step, PropertyInfo property, IDictionaryService arguments)
+        {
+            Func<IDictionaryService, object> input;
+            return step.Inputs.TryGetValue(property.Name, out input) ? input(arguments) : arguments.GetValue(property.Name);
+        }
+
+        /// <summary>The argument of the first required action input that gets no value; null when each gets one.</summary>
+        private static string MissingArgument(Recipe recipe, IDictionaryService arguments)
+        {
+            foreach (ActionStep step in recipe.Actions)
+            {
+                using (Action action = step.Create())
+                {
+                    foreach (PropertyInfo property in Inputs(action))
+                    {
+                        if (((InputAttribute)property.GetCustomAttributes(typeof(InputAttribute), true)[0]).Required && Input(step, property, arguments) == null)
+                        {
+                            Func<IDictionaryService, object> input;
+                            return step.Inputs.TryGetValue(property.Name, out input) && input.Target is ArgumentInput ? ((ArgumentInput)input.Target).Name : property.Name;
+                        }
+                    }
+                }
+            }
+            return null;
         }
 
         private static IEnumerable<PropertyInfo> PageArguments(Type pageType)
@@ -345,14 +395,22 @@ namespace VSSDKAssist.Example
             return TypeDescriptor.GetConverter(type).ConvertFromInvariantString(text);
         }
 
-        private static CodeClass FirstClass(CodeElements elements)
+        /// <summary>
+        /// The package class whose code lies in the item: a Package type built into the project's output, found as
+        /// VSPackageClassReference finds it.
+        /// </summary>
+        private static CodeClass PackageClass(IServiceProvider services, ProjectItem item)
         {
-            foreach (CodeElement element in elements)
+            Project project = item.ContainingProject;
+            foreach (Type type in new TypeDiscoveryHelper(services).GetTypes(typeof(Package)))
             {
-                CodeClass found = element as CodeClass ?? FirstClass(element.Children);
-                if (found != null)
+                if (type.Assembly.ManifestModule.Name.Equals(project.Properties.Item("OutputFileName").Value.ToString(), StringComparison.OrdinalIgnoreCase))
                 {
-                    return found;
+                    CodeClass codeClass = FileCodeModelHelper.FindCodeElementByTypeName(project, type.FullName, vsCMElement.vsCMElementClass) as CodeClass;
+                    if (codeClass != null && codeClass.ProjectItem == item)
+                    {
+                        return codeClass;
+                    }
                 }
             }
             return null;
@@ -405,6 +463,68 @@ namespace VSSDKAssist.Example
             public object GetService(Type serviceType)
             {
                 return services.GetService(serviceType);
+            }
+        }
+
+        /// <summary>An action input that is a recipe argument of another name, or a text made from it.</summary>
+        private sealed class ArgumentInput
+        {
+            public string Name;
+            public string Format;
+
+            public object Get(IDictionaryService arguments)
+            {
+                object value = arguments.GetValue(Name);
+                return Format == null || value == null ? value : string.Format(Format, value);
+            }
+        }
+
+        /// <summary>The arguments as the actions get them: the value the host keeps, else the one a page shows.</summary>
+        private sealed class Shown : IDictionaryService, IServiceProvider
+        {
+            private readonly Arguments arguments;
+            private readonly IEnumerable<CustomWizardPage> pages;
+
+            public Shown(Arguments arguments, IEnumerable<CustomWizardPage> pages)
+            {
+                this.arguments = arguments;
+                this.pages = pages;
+            }
+
+            public object GetKey(object value)
+            {
+                return arguments.GetKey(value);
+            }
+
+            /// <summary>A page's argument getter that throws or gives null shows nothing.</summary>
+            public object GetValue(object key)
+            {
+                object value = arguments.GetValue(key);
+                foreach (CustomWizardPage page in pages)
+                {
+                    PropertyInfo property = PageArguments(page.GetType()).FirstOrDefault(p => p.Name == (string)key);
+                    if (value == null && property != null)
+                    {
+                        try
+                        {
+                            value = property.GetValue(page);
+                        }
+                        catch (TargetInvocationException)
+                        {
+                        }
+                    }
+                }
+                return value;
+            }
+
+            public void SetValue(object key, object value)
+            {
+                arguments.SetValue(key, value);
+            }
+
+            public object GetService(Type serviceType)
+            {
+                return arguments.GetService(serviceType);
             }
         }
 

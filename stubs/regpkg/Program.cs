@@ -10,8 +10,6 @@ using System.Xml.Linq;
 
 static class Program
 {
-    const string PackagesKey = @"Software\Microsoft\VisualStudio\9.0\Packages\";
-
     static int Main(string[] args)
     {
         bool codeBase = false, wix = false;
@@ -41,7 +39,7 @@ static class Program
             var keys = new List<KeyValuePair<string, string[][]>>();
             foreach (Type type in types.Where(t => t.IsClass && !t.IsAbstract && IsPackage(t)))
             {
-                keys.Add(new KeyValuePair<string, string[][]>(PackagesKey + "{" + type.GUID.ToString("D") + "}", new[] {
+                keys.Add(new KeyValuePair<string, string[][]>(RegistryRoot(type) + @"\Packages\{" + type.GUID.ToString("D") + "}", new[] {
                     new[] { "", type.FullName },
                     new[] { "InprocServer32", "mscoree.dll" },
                     new[] { "Class", type.FullName },
@@ -62,6 +60,14 @@ static class Program
         for (Type t = type.BaseType; t != null; t = t.BaseType)
             if (t.FullName == "Microsoft.VisualStudio.Shell.Package") return true;
         return false;
+    }
+
+    // The root the package names in [DefaultRegistryRoot], read without loading the Shell's attribute types.
+    static string RegistryRoot(Type type)
+    {
+        foreach (CustomAttributeData attribute in CustomAttributeData.GetCustomAttributes(type))
+            if (attribute.AttributeType.Name == "DefaultRegistryRootAttribute") return (string)attribute.ConstructorArguments[0].Value;
+        return @"Software\Microsoft\VisualStudio\9.0";
     }
 
     static string Reg(List<KeyValuePair<string, string[][]>> keys)

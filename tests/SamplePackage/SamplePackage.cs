@@ -4,6 +4,12 @@ using Microsoft.VisualStudio.Shell.Interop;
 
 namespace SamplePackage
 {
+    // A class before the package class in its file.
+    internal static class Ids
+    {
+        public const int Details = 112;
+    }
+
     [PackageRegistration(UseManagedResourcesOnly = true)]
     [DefaultRegistryRoot(@"Software\Microsoft\VisualStudio\9.0")]
     [InstalledProductRegistration("#110", "#112", "1.0", IconResourceID = 400)]
@@ -20,7 +26,8 @@ namespace SamplePackage
     {
     }
 
-    // An unknown autoload context.
+    // An unknown autoload context, registered under the experimental hive.
+    [DefaultRegistryRoot(@"Software\Microsoft\VisualStudio\9.0Exp")]
     [ProvideAutoLoad("0a1b2c3d-0000-4000-8000-000000000001")]
     [Guid("68F3FFF7-854E-44B5-A803-1E459E085DB4")]
     public sealed class OtherPackage : Package

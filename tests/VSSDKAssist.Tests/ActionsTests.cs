@@ -113,7 +113,8 @@ namespace VSSDKAssist.Tests
                     new[] { "DeploymentInformation=" + deploymentInfo, "RegistrationMethod=" + method }.Where(a => !a.EndsWith("=")).ToArray());
                 Assert.Contains("RegistrationMethod = " + (method ?? "Default"), output);
                 string text = File.ReadAllText(Path.Combine(solution.Folder, "SamplePackage", file));
-                Assert.Contains("6d132e35-225f-4ea0-880a-01fd49e27e37", text);
+                Assert.Contains(@"VisualStudio\9.0\Packages\{6d132e35-225f-4ea0-880a-01fd49e27e37}", text);
+                Assert.Contains(@"VisualStudio\9.0Exp\Packages\{68f3fff7-854e-44b5-a803-1e459e085db4}", text);
                 Assert.Contains(registration, text);
                 Assert.True(HasItem(solution.Folder, "SamplePackage", file));
             }
@@ -180,6 +181,20 @@ namespace VSSDKAssist.Tests
                     Assert.Equal(colors.Select(c => c.ToArgb()), new[] { 8, 24, 40 }.Select(x => strip.GetPixel(x, 8).ToArgb()));
                 }
                 Assert.NotNull(((ProjectItem)new Dte(solution.Folder).Select("Pkg/Resources")).ProjectItems.Item("Strip.bmp"));
+            }
+        }
+
+        [Fact]
+        public void NoActionRunsWhileARequiredInputHasNoValue()
+        {
+            using (TestSolution solution = new TestSolution())
+            {
+                solution.Write("Pkg/Pkg.csproj", "<Project />");
+                string resources = Directory.CreateDirectory(Path.Combine(solution.Folder, "Pkg", "Resources")).FullName;
+                Dte dte = new Dte(solution.Folder);
+                Assert.False(RecipeCommand.Run(dte, new ServiceProvider(dte), "CreateBitmapStrip", "Pkg",
+                    new[] { "BitmapStripName=", "BitmapDestinationFolder=Resources", "IconInfoList=" + WriteIcon(solution.Write("red.ico"), Color.Red) }, false));
+                Assert.Empty(Directory.GetFiles(resources));
             }
         }
 

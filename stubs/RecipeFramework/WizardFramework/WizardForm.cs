@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace Microsoft.Practices.WizardFramework
 {
     /// <summary>Shows its pages one at a time with Back, Next, Finish and Cancel; Next needs the shown page valid,
-    /// Finish every page. ShowDialog gives OK on Finish, Cancel otherwise.</summary>
+    /// Finish every page and the recipe's required arguments. ShowDialog gives OK on Finish, Cancel otherwise.</summary>
     public class WizardForm : Form
     {
         private readonly List<CustomWizardPage> pages = new List<CustomWizardPage>();
@@ -34,6 +34,9 @@ namespace Microsoft.Practices.WizardFramework
 
         /// <summary>The wizard's title.</summary>
         public string Title { get => Text; set => Text = value; }
+
+        /// <summary>Told by the host whether each required argument of the recipe has a value.</summary>
+        public Func<bool> ArgumentsComplete { get; set; }
 
         /// <summary>The pages, in the order they are shown.</summary>
         public IList<CustomWizardPage> Pages => pages;
@@ -66,7 +69,7 @@ namespace Microsoft.Practices.WizardFramework
             if (current < 0) return;
             back.Enabled = current > 0;
             next.Enabled = current < pages.Count - 1 && pages[current].IsDataValid;
-            finish.Enabled = pages.TrueForAll(p => p.IsDataValid);
+            finish.Enabled = pages.TrueForAll(p => p.IsDataValid) && (ArgumentsComplete == null || ArgumentsComplete());
         }
     }
 }
