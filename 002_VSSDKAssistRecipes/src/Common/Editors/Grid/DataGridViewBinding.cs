@@ -37,10 +37,11 @@ namespace VSSDKAssist.Recipes.Common.Editors.Grid
             this.list = list;
         }
 
-        // The list is read back from the rows once the grid has finished the edit or removal.
+        // The list is read back from the rows once the grid has finished the edit or removal. Taking away the
+        // grid's row for new entries, as the grid does when it is bound on showing, changes no item.
         private void OnGridChanged(object sender, EventArgs e)
         {
-            if (list == null)
+            if (list == null || (grid.AllowUserToAddRows && e is DataGridViewRowsRemovedEventArgs && ((DataGridViewRowsRemovedEventArgs)e).RowIndex >= grid.Rows.Count))
                 return;
             if (grid.IsHandleCreated)
                 grid.BeginInvoke((MethodInvoker)ReadRows);
