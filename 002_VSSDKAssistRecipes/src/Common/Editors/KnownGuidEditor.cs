@@ -29,24 +29,9 @@ namespace VSSDKAssist.Recipes.Common.Editors
                     list.SelectedItem = pair.Key;
             }
 
-            IWindowsFormsEditorService service = provider == null ? null : provider.GetService(typeof(IWindowsFormsEditorService)) as IWindowsFormsEditorService;
-            if (service != null)
-            {
-                list.Click += delegate { service.CloseDropDown(); };
-                service.DropDownControl(list);
-            }
-            else
-            {
-                // Without the host's drop-down, the list opens in a small dialog.
-                using (Form form = new Form())
-                {
-                    list.Dock = DockStyle.Fill;
-                    list.DoubleClick += delegate { form.DialogResult = DialogResult.OK; };
-                    form.Controls.Add(list);
-                    if (form.ShowDialog() != DialogResult.OK)
-                        return value;
-                }
-            }
+            IWindowsFormsEditorService service = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
+            list.Click += delegate { service.CloseDropDown(); };
+            service.DropDownControl(list);
 
             return list.SelectedItem == null ? value : Values[(string)list.SelectedItem];
         }

@@ -1,4 +1,3 @@
-using System.Collections.Specialized;
 using System.ComponentModel.Design;
 using Microsoft.Practices.RecipeFramework;
 
@@ -30,10 +29,6 @@ namespace VSSDKAssist.Assets.ValueProviders.Base
         protected IDictionaryService DictionaryService
         {
             get { return GetService(typeof(IDictionaryService)) as IDictionaryService; }
-        }
-
-        protected override void OnConfigure(StringDictionary attributes)
-        {
         }
     }
 }
