@@ -10,7 +10,7 @@ namespace Microsoft.Practices.RecipeFramework
     public class ManifestInstaller : Installer
     {
         /// <summary>Key under HKEY_LOCAL_MACHINE that lists the registered guidance packages.</summary>
-        public const string PackagesKey = @"SOFTWARE\RecipeFramework\GuidancePackages";
+        private const string PackagesKey = @"SOFTWARE\RecipeFramework\GuidancePackages";
 
         private string PackageName
         {
@@ -26,15 +26,9 @@ namespace Microsoft.Practices.RecipeFramework
             }
         }
 
-        public override void Uninstall(IDictionary savedState)
-        {
-            base.Uninstall(savedState);
-            RemoveRegistration();
-        }
-
         /// <summary>
-        /// Mono's installutil /u calls OnBeforeUninstall, Install and OnAfterUninstall instead of
-        /// Uninstall, so the registration is removed here too.
+        /// Both installutils call OnAfterUninstall (Mono's /u never calls Uninstall), so the
+        /// registration is removed here.
         /// </summary>
         protected override void OnAfterUninstall(IDictionary savedState)
         {

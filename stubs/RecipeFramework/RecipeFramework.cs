@@ -64,36 +64,22 @@ namespace Microsoft.Practices.RecipeFramework
 
     /// <summary>Ties a recipe to the selections it is offered on.</summary>
     [Serializable]
-    public abstract class UnboundRecipeReference : ISerializable
+    public abstract class UnboundRecipeReference
     {
-        private readonly string asset;
-
         protected UnboundRecipeReference(string asset)
         {
-            this.asset = asset;
         }
 
         protected UnboundRecipeReference(SerializationInfo info, StreamingContext context)
         {
-            asset = info.GetString("asset");
         }
 
         /// <summary>The services of the host.</summary>
         public IServiceProvider Site { get; set; }
 
-        public string AssetName
-        {
-            get { return asset; }
-        }
-
         public abstract bool IsEnabledFor(object target);
 
         public abstract string AppliesTo { get; }
-
-        public virtual void GetObjectData(SerializationInfo info, StreamingContext context)
-        {
-            info.AddValue("asset", asset);
-        }
     }
 
     /// <summary>Ties a template to the selections it is offered on.</summary>

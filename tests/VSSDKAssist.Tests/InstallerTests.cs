@@ -1,5 +1,4 @@
 using System.Collections;
-using Microsoft.Practices.RecipeFramework;
 using Microsoft.Win32;
 using VSSDKAssistInstaller;
 using Xunit;
@@ -8,7 +7,7 @@ namespace VSSDKAssist.Tests
 {
     public class InstallerTests
     {
-        private const string Key = ManifestInstaller.PackagesKey + @"\VSSDKAssistInstaller";
+        private const string Key = @"SOFTWARE\RecipeFramework\GuidancePackages\VSSDKAssistInstaller";
 
         [Fact]
         public void InstallRegistersThePackageAndUninstallRemovesIt()
@@ -21,7 +20,8 @@ namespace VSSDKAssist.Tests
                 Assert.Equal(System.IO.Path.GetDirectoryName(typeof(InstallerClass).Assembly.Location), key.GetValue("Location"));
             }
 
-            installer.Uninstall(null);
+            // Both installutils end an uninstall with OnAfterUninstall.
+            typeof(InstallerClass).GetMethod("OnAfterUninstall", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(installer, new object[] { null });
             Assert.Null(Registry.LocalMachine.OpenSubKey(Key));
         }
     }
