@@ -27,8 +27,8 @@ namespace VisualStudio.Stub
         public ProjectItem ProjectItem => Model.Item;
         internal SourceElement Now => Model.Find(this) ?? throw new InvalidOperationException(FullName + " is no longer in the file.");
         public CodeElements Children => new SourceElements(this is SourceNamespace || this is SourceClass ? Now.Items : Items);
-        public CodeElements Members => Children;
-        public TextPoint GetStartPoint(vsCMPart Part) => new SourcePoint(Model, Part == vsCMPart.vsCMPartBody ? Now.BodyStart : Now.Start);
+        public CodeElements Members => throw new NotImplementedException();
+        public TextPoint GetStartPoint(vsCMPart Part) => throw new NotImplementedException();
         public TextPoint GetEndPoint(vsCMPart Part) => new SourcePoint(Model, Part == vsCMPart.vsCMPartBody ? Now.BodyEnd : Now.End);
 
         public CodeElements Collection => throw new NotImplementedException();

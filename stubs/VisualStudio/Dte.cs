@@ -54,7 +54,7 @@ namespace VisualStudio.Stub
         public bool IsItemUnderSCC(string ItemName) => false;
         public bool IsItemCheckedOut(string ItemName) => false;
         public bool CheckOutItem(string ItemName) => false;
-        public bool CheckOutItems(ref object[] ItemNames) => false;
+        public bool CheckOutItems(ref object[] ItemNames) => throw new NotImplementedException();
         public void ExcludeItem(string ProjectFile, string ItemName) => throw new NotImplementedException();
         public void ExcludeItems(string ProjectFile, ref object[] ItemNames) => throw new NotImplementedException();
 

@@ -30,7 +30,7 @@ namespace VisualStudio.Stub
         public string UniqueName => throw new NotImplementedException();
         public string Kind => IsFolder ? ProjectKinds.vsProjectKindSolutionFolder : FullName.EndsWith(".vbproj") ? VSLangProj.PrjKind.prjKindVBProject : VSLangProj.PrjKind.prjKindCSharpProject;
         public object Object => IsFolder ? new SlnFolder(this) : (object)this;
-        public Projects Collection => Dte.Solution.Projects;
+        public Projects Collection => throw new NotImplementedException();
         public DTE DTE => Dte;
         public ProjectItems ProjectItems => new Items(this, Dir, this);
         public Properties Properties => new Props(this, ("FullPath", () => Dir + Path.DirectorySeparatorChar), ("LocalPath", () => Dir + Path.DirectorySeparatorChar),
@@ -41,7 +41,7 @@ namespace VisualStudio.Stub
         public object Parent => this;
         public object get_VariableValue(string VariableName) => UserProperties[VariableName];
         public bool get_VariableExists(string Name) => UserProperties.ContainsKey(Name);
-        public int Count => 1;
+        public int Count => throw new NotImplementedException();
         public Configuration ActiveConfiguration => new Config(this);
 
         public bool IsDirty { get => throw new NotImplementedException(); set => throw new NotImplementedException(); }
@@ -83,8 +83,8 @@ namespace VisualStudio.Stub
 
         public Properties Properties => new Props(this, ("OutputPath", () => (project.Tag("OutputPath") ?? @"bin\Debug\").Replace('\\', Path.DirectorySeparatorChar)));
         public DTE DTE => project.Dte;
-        public ConfigurationManager Collection => project;
-        public object Owner => project;
+        public ConfigurationManager Collection => throw new NotImplementedException();
+        public object Owner => throw new NotImplementedException();
 
         public string ConfigurationName => throw new NotImplementedException();
         public string PlatformName => throw new NotImplementedException();

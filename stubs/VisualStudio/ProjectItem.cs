@@ -19,12 +19,12 @@ namespace VisualStudio.Stub
 
         public string Name { get => Path.GetFileName(FullPath); set => throw new NotImplementedException(); }
         public string Kind => IsFolder ? Constants.vsProjectItemKindPhysicalFolder : Constants.vsProjectItemKindPhysicalFile;
-        public string get_FileNames(short index) => FullPath;
-        public short FileCount => 1;
+        public string get_FileNames(short index) => throw new NotImplementedException();
+        public short FileCount => throw new NotImplementedException();
         public Properties Properties => IsFolder ? new Props(this, ("FullPath", () => FullPath + Path.DirectorySeparatorChar))
             : new Props(this, ("FullPath", () => FullPath), ("Extension", () => Path.GetExtension(FullPath)));
         public ProjectItems ProjectItems => new Items(Project, FullPath, this);
-        public ProjectItems Collection => Path.GetDirectoryName(FullPath) is var dir && dir == Project.Dir ? Project.ProjectItems : Project.Dte.Item(Project, dir).ProjectItems;
+        public ProjectItems Collection => throw new NotImplementedException();
         public Project ContainingProject => Project;
         /// <summary>A project inside a solution folder.</summary>
         public Project SubProject => Project.IsFolder && Dte.IsProject(FullPath) ? Project.Dte.Proj(FullPath) : null;
@@ -76,7 +76,7 @@ namespace VisualStudio.Stub
             return project.Dte.Item(project, path);
         }
 
-        public ProjectItem AddFromFileCopy(string FilePath) => AddFromFile(FilePath);
+        public ProjectItem AddFromFileCopy(string FilePath) => throw new NotImplementedException();
 
         public string Kind => throw new NotImplementedException();
         public ProjectItem AddFromTemplate(string FileName, string Name) => throw new NotImplementedException();

@@ -11,13 +11,12 @@ using EnvDTE80;
 
 namespace VisualStudio.Stub
 {
-    /// <summary>Serves EnvDTE.DTE, EnvDTE._DTE and ITypeDiscoveryService; the host adds its other services.</summary>
+    /// <summary>Serves EnvDTE.DTE and ITypeDiscoveryService; the host adds its other services.</summary>
     public class ServiceProvider : ServiceContainer
     {
         public ServiceProvider(Dte dte)
         {
             AddService(typeof(DTE), dte);
-            AddService(typeof(_DTE), dte);
             AddService(typeof(ITypeDiscoveryService), new TypeDiscovery(dte));
         }
     }

@@ -34,8 +34,8 @@ namespace VisualStudio.Stub
         public Projects Projects => this;
         public Project Item(object index) => index is int n ? List[n - 1] : List.First(p => p.Name == (string)index);
         public string FullName => Directory.GetFiles(dte.Root, "*.sln").FirstOrDefault() ?? Path.Combine(dte.Root, Path.GetFileName(dte.Root) + ".sln");
-        public string FileName => FullName;
-        public bool IsOpen => true;
+        public string FileName => throw new NotImplementedException();
+        public bool IsOpen => throw new NotImplementedException();
 
         public Properties Properties => throw new NotImplementedException();
         public string Kind => throw new NotImplementedException();
