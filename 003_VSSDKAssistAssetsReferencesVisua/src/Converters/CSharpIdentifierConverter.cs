@@ -1,4 +1,3 @@
-using System;
 using System.ComponentModel;
 using System.Globalization;
 using Microsoft.CSharp;
@@ -10,11 +9,6 @@ namespace VSSDKAssist.Assets.Converters
     /// </summary>
     public class CSharpIdentifierConverter : TypeConverter
     {
-        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType)
-        {
-            return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-        }
-
         public override bool IsValid(ITypeDescriptorContext context, object value)
         {
             string text = value as string;

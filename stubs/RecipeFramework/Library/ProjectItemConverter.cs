@@ -11,9 +11,6 @@ namespace Microsoft.Practices.RecipeFramework.Library.Converters
     /// of the context (null when no item has that path).</summary>
     public class ProjectItemConverter : TypeConverter
     {
-        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) => sourceType == typeof(string) || base.CanConvertFrom(context, sourceType);
-        public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) => destinationType == typeof(string) || base.CanConvertTo(context, destinationType);
-
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
             if (!(value is string text)) return base.ConvertFrom(context, culture, value);
