@@ -1,40 +1,49 @@
-// Hand-written strongly typed access to Resources.resx.
-using System.Drawing;
-using System.Globalization;
-using System.Resources;
-
 namespace VSSDKAssist.Properties
 {
-    internal class Resources
+    /// <summary>
+    /// Strongly-typed access to the strings and images of Resources.resx.
+    /// </summary>
+    internal static class Resources
     {
-        static ResourceManager resourceManager;
+        internal static readonly System.Resources.ResourceManager ResourceManager =
+            new System.Resources.ResourceManager("VSSDKAssist.Properties.Resources", typeof(Resources).Assembly);
 
-        internal static ResourceManager ResourceManager => resourceManager ??= new ResourceManager("VSSDKAssist.Properties.Resources", typeof(Resources).Assembly);
-        internal static CultureInfo Culture { get; set; }
-        static string S(string name) => ResourceManager.GetString(name, Culture);
-        static Bitmap B(string name) => (Bitmap)ResourceManager.GetObject(name, Culture);
+        internal static string InvalidValue { get { return ResourceManager.GetString("InvalidValue"); } }
 
-        internal static string InvalidValue => S("InvalidValue");
-        internal static string IconChooserTitle => S("IconChooserTitle");
-        internal static string IconChooserFilter => S("IconChooserFilter");
-        internal static string BitmapChooserTitle => S("BitmapChooserTitle");
-        internal static string BitmapChooserFilter => S("BitmapChooserFilter");
-        internal static string RegExtension => S("RegExtension");
-        internal static string WixExtension => S("WixExtension");
-        internal static string BmpExtension => S("BmpExtension");
-        internal static string IcoExtension => S("IcoExtension");
-        internal static string CtcExtension => S("CtcExtension");
-        internal static string FileDoesntExist => S("FileDoesntExist");
-        internal static string VSSDKAssist => S("VSSDKAssist");
-        internal static string ResxProjectItemReference => S("ResxProjectItemReference");
-        internal static string DslLanguageProjectReference => S("DslLanguageProjectReference");
-        internal static string VSSolutionOrFolderRef => S("VSSolutionOrFolderRef");
-        internal static string VSModelingPackageProjectReference => S("VSModelingPackageProjectReference");
-        internal static string VSPackageClassReference => S("VSPackageClassReference");
-        internal static Bitmap VSSDKAssistLogo => B("VSSDKAssistLogo");
-        internal static Bitmap Information => B("Information");
-        internal static Bitmap VSSplash => B("VSSplash");
-        internal static Bitmap ToolWindowTitle => B("ToolWindowTitle");
-        internal static Bitmap Project => B("Project");
+        internal static string IconChooserTitle { get { return ResourceManager.GetString("IconChooserTitle"); } }
+
+        internal static string IconChooserFilter { get { return ResourceManager.GetString("IconChooserFilter"); } }
+
+        internal static string BitmapChooserTitle { get { return ResourceManager.GetString("BitmapChooserTitle"); } }
+
+        internal static string BitmapChooserFilter { get { return ResourceManager.GetString("BitmapChooserFilter"); } }
+
+        internal static string RegExtension { get { return ResourceManager.GetString("RegExtension"); } }
+
+        internal static string WixExtension { get { return ResourceManager.GetString("WixExtension"); } }
+
+        internal static string BmpExtension { get { return ResourceManager.GetString("BmpExtension"); } }
+
+        internal static string IcoExtension { get { return ResourceManager.GetString("IcoExtension"); } }
+
+        internal static string CtcExtension { get { return ResourceManager.GetString("CtcExtension"); } }
+
+        internal static string FileDoesntExist { get { return ResourceManager.GetString("FileDoesntExist"); } }
+
+        internal static string VSSDKAssist { get { return ResourceManager.GetString("VSSDKAssist"); } }
+
+        internal static string ResxProjectItemReference { get { return ResourceManager.GetString("ResxProjectItemReference"); } }
+
+        internal static string DslLanguageProjectReference { get { return ResourceManager.GetString("DslLanguageProjectReference"); } }
+
+        internal static string VSSolutionOrFolderRef { get { return ResourceManager.GetString("VSSolutionOrFolderRef"); } }
+
+        internal static string VSModelingPackageProjectReference { get { return ResourceManager.GetString("VSModelingPackageProjectReference"); } }
+
+        internal static string VSPackageClassReference { get { return ResourceManager.GetString("VSPackageClassReference"); } }
+
+        internal static System.Drawing.Bitmap VSSDKAssistLogo { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("VSSDKAssistLogo"); } }
+
+        internal static System.Drawing.Bitmap Information { get { return (System.Drawing.Bitmap)ResourceManager.GetObject("Information"); } }
     }
 }
