@@ -10,6 +10,9 @@ namespace VSSDKAssist.Platform.Enums
     /// </summary>
     public static class UIContextGuid
     {
+        /// <summary>
+        /// Gets the UI context names by GUID.
+        /// </summary>
         public static readonly Dictionary<Guid, string> Values = new Dictionary<Guid, string>();
 
         static UIContextGuid()

@@ -11,6 +11,9 @@ namespace VSSDKAssist.Platform.Enums
     /// </summary>
     public static class WindowGuid
     {
+        /// <summary>
+        /// Gets the tool window names by GUID.
+        /// </summary>
         public static readonly Dictionary<Guid, string> Values = new Dictionary<Guid, string>();
 
         static WindowGuid()

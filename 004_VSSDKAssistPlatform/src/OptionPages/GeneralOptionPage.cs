@@ -12,6 +12,9 @@ namespace VSSDKAssist.Platform.OptionPages
     {
         private GeneralOptionPageControl control;
 
+        /// <summary>
+        /// Gets/Sets whether VSIP logging is enabled.
+        /// </summary>
         public bool EnableVSIPLogging { get; set; }
 
         protected override IWin32Window Window

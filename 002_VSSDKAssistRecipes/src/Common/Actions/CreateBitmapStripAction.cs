@@ -12,9 +12,15 @@ namespace VSSDKAssist.Recipes.Common.Actions
     {
         private const int Size = 16;
 
+        /// <summary>
+        /// Gets/Sets the paths of the icon files.
+        /// </summary>
         [Input(Required = true)]
         public List<string> IconList { get; set; }
 
+        /// <summary>
+        /// Gets/Sets the bitmap strip.
+        /// </summary>
         [Output]
         public Bitmap Bitmap { get; set; }
 

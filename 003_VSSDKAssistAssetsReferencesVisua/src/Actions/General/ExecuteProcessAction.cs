@@ -10,14 +10,29 @@ namespace VSSDKAssist.Assets.Actions.General
     {
         private bool waitForExit = true;
 
+        /// <summary>
+        /// Gets/Sets the program to start.
+        /// </summary>
         public string FileName { get; set; }
 
+        /// <summary>
+        /// Gets/Sets the program's arguments.
+        /// </summary>
         public string Arguments { get; set; }
 
+        /// <summary>
+        /// Gets/Sets whether the program gets a window.
+        /// </summary>
         public bool CreateWindow { get; set; }
 
+        /// <summary>
+        /// Gets/Sets the style of the program's window.
+        /// </summary>
         public ProcessWindowStyle WindowStyle { get; set; }
 
+        /// <summary>
+        /// Gets/Sets whether the action waits until the program ends.
+        /// </summary>
         public bool WaitForExit
         {
             get { return waitForExit; }

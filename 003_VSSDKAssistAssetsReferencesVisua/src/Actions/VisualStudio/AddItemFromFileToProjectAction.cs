@@ -9,9 +9,15 @@ namespace VSSDKAssist.Assets.Actions.VisualStudio
     /// </summary>
     public class AddItemFromFileToProjectAction : ActionBase
     {
+        /// <summary>
+        /// Gets/Sets the project.
+        /// </summary>
         [Input(Required = true)]
         public Project Project { get; set; }
 
+        /// <summary>
+        /// Gets/Sets the file to add.
+        /// </summary>
         [Input(Required = true)]
         public string SourceFileName { get; set; }
 

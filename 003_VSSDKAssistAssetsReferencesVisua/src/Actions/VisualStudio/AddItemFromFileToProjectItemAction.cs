@@ -10,15 +10,27 @@ namespace VSSDKAssist.Assets.Actions.VisualStudio
     /// </summary>
     public class AddItemFromFileToProjectItemAction : ActionBase
     {
+        /// <summary>
+        /// Gets/Sets the file to copy.
+        /// </summary>
         [Input(Required = true)]
         public string SourceFileName { get; set; }
 
+        /// <summary>
+        /// Gets/Sets the name of the copy.
+        /// </summary>
         [Input(Required = true)]
         public string TargetFileName { get; set; }
 
+        /// <summary>
+        /// Gets/Sets the project folder.
+        /// </summary>
         [Input(Required = true)]
         public ProjectItem InputProjectItem { get; set; }
 
+        /// <summary>
+        /// Gets/Sets the added item.
+        /// </summary>
         [Output]
         public ProjectItem ProjectItem { get; set; }
 
