@@ -5,7 +5,6 @@ using System.Linq;
 using EnvDTE;
 using Microsoft.Win32;
 using VisualStudio.Stub;
-using VSSDKAssist.Example;
 using Xunit;
 
 namespace VSSDKAssist.Tests
@@ -53,19 +52,7 @@ namespace VSSDKAssist.Tests
 
         private static string Run(string folder, string recipe, string selection, params string[] arguments)
         {
-            TextWriter console = Console.Out;
-            StringWriter output = new StringWriter();
-            Console.SetOut(output);
-            try
-            {
-                Dte dte = new Dte(folder);
-                Assert.True(RecipeCommand.Run(dte, new ServiceProvider(dte), recipe, selection, arguments, false));
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
-            return output.ToString();
+            return Helpers.Run(new ServiceProvider(new Dte(folder)), recipe, selection, true, arguments);
         }
 
         private static bool HasItem(string folder, string project, string name)

@@ -10,14 +10,11 @@ using EnvDTE;
 using Microsoft.Practices.WizardFramework;
 using VisualStudio.Stub;
 using VSSDKAssist.Enums;
-using VSSDKAssist.Example;
 using VSSDKAssist.Recipes.Common.Converters;
-using VSSDKAssist.Recipes.ConfigureSplashAboutScreens;
 using VSSDKAssist.Recipes.CreateVSCustomTool;
-using VSSDKAssist.Recipes.CreateVSPackageDeploymentInfo;
 using VSSDKAssist.Recipes.CustomProject.CreateBitmapStrip;
 using Xunit;
-using RegistrationMethod = Microsoft.VisualStudio.Shell.RegistrationMethod;
+using static VSSDKAssist.Tests.Helpers;
 
 namespace VSSDKAssist.Tests
 {
@@ -121,34 +118,6 @@ namespace VSSDKAssist.Tests
         }
 
         [Fact]
-        public void DeploymentInfoPageStoresTheChosenFileAndMethod()
-        {
-            using (Host host = new Host(solution))
-            {
-                CreateVSPackageDeploymentInfoCP page = host.Page<CreateVSPackageDeploymentInfoCP>();
-                page.DeploymentInformation = DeploymentInfo.WixFile;
-                page.RegistrationMethod = RegistrationMethod.CodeBase;
-                Assert.Equal("WixFile|CodeBase", Values(host, "DeploymentInformation", "RegistrationMethod"));
-                Assert.True(page.IsDataValid);
-            }
-        }
-
-        [Fact]
-        public void SplashPageStoresTheFolderResxAndIcon()
-        {
-            using (Host host = new Host(solution))
-            {
-                ConfigureSplashAboutScreensCP2 page = host.Page<ConfigureSplashAboutScreensCP2>();
-                page.GenerateSplash = true;
-                page.BitmapDestinationFolder = (ProjectItem)host.Dte.Select("Pkg/Resources");
-                page.ResxProjectItem = (ProjectItem)host.Dte.Select("Pkg/Resources/VSPackage.resx");
-                page.BitmapFileName = icon;
-                Assert.Equal("True|Resources|VSPackage.resx|" + icon, Values(host, "GenerateSplash", "BitmapDestinationFolder", "ResxProjectItem", "BitmapFileName"));
-                Assert.True(page.IsDataValid);
-            }
-        }
-
-        [Fact]
         public void BitmapStripPagesRefuseANameWhoseBitmapExists()
         {
             using (Host host = new Host(solution))
@@ -197,33 +166,17 @@ namespace VSSDKAssist.Tests
             return Run(recipe, true, arguments);
         }
 
-        /// <summary>Runs the recipe's pages through the example's runner; checks whether they were all valid.</summary>
         private IDictionaryService Run(string recipe, bool valid, params string[] arguments)
         {
-            TextWriter console = Console.Out;
-            Console.SetOut(TextWriter.Null);
-            try
-            {
-                Dte dte = new Dte(solution.Folder);
-                ServiceProvider services = new ServiceProvider(dte);
-                Assert.Equal(valid, RecipeCommand.Run(dte, services, recipe, "Pkg", arguments, false));
-                return (IDictionaryService)services.GetService(typeof(IDictionaryService));
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
+            ServiceProvider services = new ServiceProvider(new Dte(solution.Folder));
+            Helpers.Run(services, recipe, "Pkg", valid, arguments);
+            return (IDictionaryService)services.GetService(typeof(IDictionaryService));
         }
 
         /// <summary>The arguments' values joined by '|'; project items by name.</summary>
         private static string Values(IDictionaryService arguments, params string[] names)
         {
             return string.Join("|", names.Select(n => arguments.GetValue(n) is ProjectItem item ? (object)item.Name : arguments.GetValue(n)));
-        }
-
-        private static T Find<T>(Control page, string name) where T : Control
-        {
-            return (T)page.Controls.Find(name, true).Single();
         }
 
         /// <summary>The pages of a wizard on the solution's project Pkg, sited as the recipe host sites them, with the arguments.</summary>

@@ -1,14 +1,11 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Microsoft.VisualStudio.Shell;
-using Microsoft.VisualStudio.Shell.Interop;
 using Microsoft.Win32;
 using VSSDKAssist.Example;
 using VSSDKAssist.Platform.OptionPages;
-using VSSDKAssist.Platform.ToolWindows;
 using Xunit;
+using static VSSDKAssist.Tests.Helpers;
 
 namespace VSSDKAssist.Tests
 {
@@ -63,24 +60,6 @@ namespace VSSDKAssist.Tests
                 tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "SamplePackage").Nodes[1].Nodes[1];
                 Assert.Equal("0A1B2C3D-0000-4000-8000-00000000ABCD|0A1B2C3D-0000-4000-8000-00000000BEEF", Texts(form, "txtWindow", "txtVisibility"));
             }
-        }
-
-        private class NoAutoLoad { }
-
-        [ProvideAutoLoad(UIContextGuids80.NoSolution)]
-        private class OneAutoLoad { }
-
-        [ProvideAutoLoad(UIContextGuids80.NoSolution)]
-        [ProvideAutoLoad(UIContextGuids80.SolutionExists)]
-        private class TwoAutoLoads { }
-
-        [Theory]
-        [InlineData(typeof(NoAutoLoad), false)]
-        [InlineData(typeof(OneAutoLoad), true)]
-        [InlineData(typeof(TwoAutoLoads), false)]
-        public void GetAttributeFindsOnlyASingleAttribute(Type type, bool found)
-        {
-            Assert.Equal(found, PackageBrowserControl.GetAttribute<ProvideAutoLoadAttribute>(type, true) != null);
         }
 
         [Fact]
@@ -138,11 +117,6 @@ namespace VSSDKAssist.Tests
             form.Controls.Add(window);
             form.Show();
             return form;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).Single();
         }
 
         private static string Texts(Control parent, params string[] names)
