@@ -29,9 +29,12 @@ namespace VSSDKAssist.Recipes.Common.Editors
                     list.SelectedItem = pair.Key;
             }
 
-            IWindowsFormsEditorService service = (IWindowsFormsEditorService)provider.GetService(typeof(IWindowsFormsEditorService));
-            list.Click += delegate { service.CloseDropDown(); };
-            service.DropDownControl(list);
+            IWindowsFormsEditorService service = provider.GetService(typeof(IWindowsFormsEditorService)) as IWindowsFormsEditorService;
+            if (service != null)
+            {
+                list.Click += delegate { service.CloseDropDown(); };
+                service.DropDownControl(list);
+            }
 
             return list.SelectedItem == null ? value : Values[(string)list.SelectedItem];
         }
