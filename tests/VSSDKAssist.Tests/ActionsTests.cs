@@ -178,9 +178,8 @@ namespace VSSDKAssist.Tests
             {
                 solution.Write("Pkg/Pkg.csproj", "<Project />");
                 string resources = Directory.CreateDirectory(Path.Combine(solution.Folder, "Pkg", "Resources")).FullName;
-                Dte dte = new Dte(solution.Folder);
-                Assert.False(RecipeCommand.Run(dte, new ServiceProvider(dte), "CreateBitmapStrip", "Pkg",
-                    new[] { "BitmapStripName=", "BitmapDestinationFolder=Resources", "IconInfoList=" + WriteIcon(solution.Write("red.ico"), Color.Red) }, false));
+                Helpers.Run(new ServiceProvider(new Dte(solution.Folder)), "CreateBitmapStrip", "Pkg", false,
+                    "BitmapStripName=", "BitmapDestinationFolder=Resources", "IconInfoList=" + WriteIcon(solution.Write("red.ico"), Color.Red));
                 Assert.Empty(Directory.GetFiles(resources));
             }
         }

@@ -1,4 +1,5 @@
-using System.Collections;
+using System.Diagnostics;
+using System.IO;
 using Microsoft.Win32;
 using VSSDKAssistInstaller;
 using Xunit;
@@ -12,17 +13,33 @@ namespace VSSDKAssist.Tests
         [Fact]
         public void InstallRegistersThePackageAndUninstallRemovesIt()
         {
-            InstallerClass installer = new InstallerClass();
-            installer.Install(new Hashtable());
+            string folder = Path.GetDirectoryName(typeof(InstallerClass).Assembly.Location);
+            InstallUtil(folder, "");
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Key))
             {
                 Assert.NotNull(key);
-                Assert.Equal(System.IO.Path.GetDirectoryName(typeof(InstallerClass).Assembly.Location), key.GetValue("Location"));
+                Assert.Equal(folder, key.GetValue("Location"));
             }
 
-            // Both installutils end an uninstall with OnAfterUninstall.
-            typeof(InstallerClass).GetMethod("OnAfterUninstall", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(installer, new object[] { null });
+            InstallUtil(folder, "/u ");
             Assert.Null(Registry.LocalMachine.OpenSubKey(Key));
+        }
+
+        /// <summary>Runs Mono's installutil on the installer assembly, named relative to its folder as the README does.</summary>
+        private static void InstallUtil(string folder, string options)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", "/usr/lib/mono/4.5/installutil.exe " + options + "VSSDKAssistInstaller.dll")
+            {
+                WorkingDirectory = folder,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+            };
+            using (Process process = Process.Start(start))
+            {
+                process.StandardOutput.ReadToEnd();
+                process.WaitForExit();
+                Assert.Equal(0, process.ExitCode);
+            }
         }
     }
 }

@@ -151,6 +151,20 @@ namespace VSSDKAssist.Tests
         }
 
         [Fact]
+        public void IconListStaysAsItIsWhenTheWizardShowsAnotherPage()
+        {
+            using (Host host = new Host(solution))
+            {
+                host.Page<CreateBitmapStripCP1>();
+                List<IconInfo> icons = new List<IconInfo> { new IconInfo { FileName = icon } };
+                host.Page<CreateBitmapStripCP2>().IconInfoList = icons;
+                host.Wizard.Show();
+                Application.DoEvents();
+                Assert.Single(icons);
+            }
+        }
+
+        [Fact]
         public void GuidConvertersOfferTheKnownGuidsAndRejectOtherText()
         {
             TypeConverter window = new WindowGuidConverter(), context = new UIContextGuidConverter();
@@ -185,6 +199,11 @@ namespace VSSDKAssist.Tests
             private readonly Dictionary<object, object> values = new Dictionary<object, object>();
             private readonly ServiceProvider services;
             private readonly WizardForm wizard = new WizardForm();
+
+            public WizardForm Wizard
+            {
+                get { return wizard; }
+            }
 
             public Host(TestSolution solution)
             {
