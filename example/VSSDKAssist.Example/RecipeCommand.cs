@@ -13,7 +13,6 @@ using Microsoft.Practices.RecipeFramework;
 using Microsoft.Practices.RecipeFramework.Services;
 using Microsoft.Practices.WizardFramework;
 using VisualStudio.Stub;
-using VSSDKAssist.Assets.Helpers;
 using VSSDKAssist.Assets.References.VisualStudio;
 using VSSDKAssist.Assets.ValueProviders.Base;
 using VSSDKAssist.Recipes.Common.Actions;
@@ -29,7 +28,6 @@ using VSSDKAssist.Recipes.CustomProject.CreateCustomProject;
 using VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject;
 using VSSDKAssist.Recipes.LaunchVSOnExpHive;
 using Action = Microsoft.Practices.RecipeFramework.Action;
-using Package = Microsoft.VisualStudio.Shell.Package;
 
 namespace VSSDKAssist.Example
 {
@@ -196,7 +194,7 @@ namespace VSSDKAssist.Example
             }
             if (target is ProjectItem)
             {
-                dictionary.SetValue("CodeClass", PackageClass(services, (ProjectItem)target));
+                dictionary.SetValue("CodeClass", VSPackageClassReference.FindPackageClass(services, (ProjectItem)target));
             }
             foreach (string argument in arguments)
             {
@@ -393,27 +391,6 @@ namespace VSSDKAssist.Example
                 return list;
             }
             return TypeDescriptor.GetConverter(type).ConvertFromInvariantString(text);
-        }
-
-        /// <summary>
-        /// The package class whose code lies in the item: a Package type built into the project's output, found as
-        /// VSPackageClassReference finds it.
-        /// </summary>
-        private static CodeClass PackageClass(IServiceProvider services, ProjectItem item)
-        {
-            Project project = item.ContainingProject;
-            foreach (Type type in new TypeDiscoveryHelper(services).GetTypes(typeof(Package)))
-            {
-                if (type.Assembly.ManifestModule.Name.Equals(project.Properties.Item("OutputFileName").Value.ToString(), StringComparison.OrdinalIgnoreCase))
-                {
-                    CodeClass codeClass = FileCodeModelHelper.FindCodeElementByTypeName(project, type.FullName, vsCMElement.vsCMElementClass) as CodeClass;
-                    if (codeClass != null && codeClass.ProjectItem == item)
-                    {
-                        return codeClass;
-                    }
-                }
-            }
-            return null;
         }
 
         private static string Show(object value)

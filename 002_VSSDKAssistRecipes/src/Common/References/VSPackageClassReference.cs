@@ -37,9 +37,6 @@ namespace VSSDKAssist.Recipes.Common.References
         {
             try
             {
-                // Stays false when no discoverable package type matches, including when none are
-                // found.
-                var enableReference = false;
                 // Analyze the extension typeName and the current selected item
                 var projectItem = targetObject as ProjectItem;
 
@@ -47,34 +44,9 @@ namespace VSSDKAssist.Recipes.Common.References
                 if (projectItem == null)
                     return false;
 
-                var project = projectItem.ContainingProject;
-                var typeHelper = new TypeDiscoveryHelper(Site);
-
-                // Get all the package types that are discoverable
-                var types = typeHelper.GetTypes(typeof(Package));
-
-                foreach (Type type in types)
-                {
-                    // Only package types built into this project's own output assembly count; the
-                    // manifest module name is matched against the project's OutputFileName,
-                    // ignoring case.
-                    if (!type.Assembly.ManifestModule.Name.Equals(
-                        project.Properties.Item("OutputFileName").Value.ToString(),
-                        StringComparison.OrdinalIgnoreCase))
-                        continue;
-
-                    // get the actual code class reference for the type defined in the target assembly
-                    var typeCodeClass = FileCodeModelHelper.FindCodeElementByTypeName(
-                        project, type.FullName, vsCMElement.vsCMElementClass) as CodeClass;
-
-                    // Enable the reference only when the selection is the code file that implements the current extension typeName (class)
-                    enableReference = typeCodeClass.ProjectItem == projectItem;
-                    // The first matching package class is enough, so later types are not checked.
-                    if (enableReference)
-                        break;
-                }
-
-                return enableReference;
+                // Stays false when no discoverable package type matches, including when none are
+                // found.
+                return FindPackageClass(Site, projectItem) != null;
             }
             catch
             {
@@ -82,6 +54,40 @@ namespace VSSDKAssist.Recipes.Common.References
                 // reference disabled rather than raising an error.
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Gets the package class whose code file is the project item, or null when there is none.
+        /// </summary>
+        public static CodeClass FindPackageClass(IServiceProvider site, ProjectItem projectItem)
+        {
+            var project = projectItem.ContainingProject;
+            var typeHelper = new TypeDiscoveryHelper(site);
+
+            // Get all the package types that are discoverable
+            var types = typeHelper.GetTypes(typeof(Package));
+
+            foreach (Type type in types)
+            {
+                // Only package types built into this project's own output assembly count; the
+                // manifest module name is matched against the project's OutputFileName,
+                // ignoring case.
+                if (!type.Assembly.ManifestModule.Name.Equals(
+                    project.Properties.Item("OutputFileName").Value.ToString(),
+                    StringComparison.OrdinalIgnoreCase))
+                    continue;
+
+                // get the actual code class reference for the type defined in the target assembly
+                var typeCodeClass = FileCodeModelHelper.FindCodeElementByTypeName(
+                    project, type.FullName, vsCMElement.vsCMElementClass) as CodeClass;
+
+                // Enable the reference only when the selection is the code file that implements the current extension typeName (class)
+                // The first matching package class is enough, so later types are not checked.
+                if (typeCodeClass.ProjectItem == projectItem)
+                    return typeCodeClass;
+            }
+
+            return null;
         }
 
         public override string AppliesTo
