@@ -12,7 +12,9 @@ using VisualStudio.Stub;
 using VSSDKAssist.Enums;
 using VSSDKAssist.Recipes.Common.Converters;
 using VSSDKAssist.Recipes.CreateVSCustomTool;
+using VSSDKAssist.Recipes.CreateVSToolWindow;
 using VSSDKAssist.Recipes.CustomProject.CreateBitmapStrip;
+using VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject;
 using Xunit;
 using static VSSDKAssist.Tests.Helpers;
 
@@ -73,6 +75,23 @@ namespace VSSDKAssist.Tests
             Assert.Equal(WindowGuid.Values["Output"], arguments.GetValue("WindowGuid"));
             Assert.Equal(UIContextGuid.Values["SolutionExists"], arguments.GetValue("UIContextGuid"));
             Assert.Equal("Tabbed|Right|True|False|VSPackage.resx|Resources", Values(arguments, "DockStyle", "Orientation", "MultiInstances", "Transient", "ResxProjectItem", "BitmapDestinationFolder"));
+        }
+
+        [Fact]
+        public void AGuidOrFlavorEditorWithoutAValueStoresNone()
+        {
+            using (Host host = new Host(solution))
+            {
+                CreateVSToolWindowCP3 toolWindow = host.Page<CreateVSToolWindowCP3>();
+                CreateFlavorProjectCP1 flavor = host.Page<CreateFlavorProjectCP1>();
+                Find<ValueEditor>(toolWindow, "veWindowGUID").Text = WindowGuid.Values["Output"].ToString();
+                Find<ValueEditor>(toolWindow, "veWindowGUID").Text = "";
+                Find<ValueEditor>(flavor, "veTypeOfFlavor").Text = "CSharp";
+                Find<ValueEditor>(flavor, "veTypeOfFlavor").Text = "C#";
+                Assert.Null(host.GetValue("WindowGuid"));
+                Assert.Null(host.GetValue("TypeOfFlavor"));
+                Assert.Null(flavor.TypeOfFlavor);
+            }
         }
 
         [Fact]

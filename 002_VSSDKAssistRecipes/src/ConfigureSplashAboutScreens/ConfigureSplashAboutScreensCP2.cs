@@ -261,7 +261,7 @@ namespace VSSDKAssist.Recipes.ConfigureSplashAboutScreens
 			Bitmap splashScreen = CustomPageHelper.GetBitmapResource("VSSplash");
 			if (splashScreen != null)
 			{
-				InfoForm iForm = new InfoForm(splashScreen);
+				using (InfoForm iForm = new InfoForm(splashScreen))
 				iForm.ShowDialog();
 			}
 		}

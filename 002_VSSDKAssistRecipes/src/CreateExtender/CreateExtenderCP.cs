@@ -213,8 +213,7 @@ namespace VSSDKAssist.Recipes.CreateExtender {
         #region Validation methods/properties
         /// <summary>
         /// Repeats the duplicate check from veExtenderName_ValueChanged so Next stays disabled
-        /// while the file already exists. It returns false without setting an error text, relying
-        /// on the one set in the value-changed handler.
+        /// while the file already exists, and marks the name with the error again after clearing it.
         /// </summary>
         public override bool IsDataValid {
             get {
@@ -236,6 +235,7 @@ namespace VSSDKAssist.Recipes.CreateExtender {
                         , "DestinationFolder"
                         , string.Format("{0}.{1}", extenderName, DictionaryService.GetValue("LanguageExtension"))
                         )) {
+                        errorProvider.SetError(veExtenderName, Resources.InvalidValue);
                         return false;
                     }
                 }

@@ -245,7 +245,7 @@ namespace VSSDKAssist.Recipes.CreateVSToolWindow
 			// Shows the help dialog only if the image resource exists.
 			if (image != null)
 			{
-				InfoForm dialog = new InfoForm(image);
+				using (InfoForm dialog = new InfoForm(image))
 				dialog.ShowDialog();
 			}
 		}

@@ -192,7 +192,7 @@ namespace VSSDKAssist.Recipes.CreateVSToolWindow
         /// </summary>
         private void veUIContextGUID_ValueChanged(object sender, System.ComponentModel.Design.ComponentChangedEventArgs e)
         {
-            Guid val = ((Guid)(veUIContextGUID.Value));
+            Guid? val = ((Guid?)(veUIContextGUID.Value));
             // The key matches the recipe argument name, so the generation step reads the same
             // value the property returns.
             DictionaryService.SetValue("UIContextGuid", val);
@@ -200,7 +200,7 @@ namespace VSSDKAssist.Recipes.CreateVSToolWindow
 
         private void veWindowGUID_ValueChanged(object sender, System.ComponentModel.Design.ComponentChangedEventArgs e)
         {
-            Guid val = ((Guid)(veWindowGUID.Value));
+            Guid? val = ((Guid?)(veWindowGUID.Value));
             DictionaryService.SetValue("WindowGuid", val);
         }
 

@@ -34,6 +34,10 @@ namespace VSSDKAssist.Properties
 
         internal static string ResxProjectItemReference { get { return ResourceManager.GetString("ResxProjectItemReference"); } }
 
+        internal static string CtcProjectItemReference { get { return ResourceManager.GetString("CtcProjectItemReference"); } }
+
+        internal static string SetupProjectReference { get { return ResourceManager.GetString("SetupProjectReference"); } }
+
         internal static string DslLanguageProjectReference { get { return ResourceManager.GetString("DslLanguageProjectReference"); } }
 
         internal static string VSSolutionOrFolderRef { get { return ResourceManager.GetString("VSSolutionOrFolderRef"); } }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace VSSDKAssist.Recipes.Common.CustomPages
 {
     /// <summary>
-    /// A dialog that shows a picture; a click closes it.
+    /// A dialog that shows a picture, and disposes it with itself; a click closes it.
     /// </summary>
     public class InfoForm : Form
     {
@@ -19,6 +19,7 @@ namespace VSSDKAssist.Recipes.Common.CustomPages
             Text = VSSDKAssist.Properties.Resources.VSSDKAssist;
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             StartPosition = FormStartPosition.CenterParent;
+            Disposed += delegate { image.Dispose(); };
         }
     }
 }

@@ -16,7 +16,7 @@ namespace VSSDKAssist.Recipes.Common.References
 
         public override string AppliesTo
         {
-            get { return Resources.ResxProjectItemReference; }
+            get { return Resources.CtcProjectItemReference; }
         }
 
         public override bool IsEnabledFor(object target)

@@ -37,7 +37,7 @@ namespace VSSDKAssist.Recipes.Common.References
 
         public override string AppliesTo
         {
-            get { return Props.Resources.DslLanguageProjectReference; }
+            get { return Props.Resources.SetupProjectReference; }
         }
 
         /// <summary>

@@ -83,7 +83,7 @@ namespace VSSDKAssist.Recipes.Common.References
 
                 // Enable the reference only when the selection is the code file that implements the current extension typeName (class)
                 // The first matching package class is enough, so later types are not checked.
-                if (typeCodeClass.ProjectItem == projectItem)
+                if (typeCodeClass != null && typeCodeClass.ProjectItem == projectItem)
                     return typeCodeClass;
             }
 

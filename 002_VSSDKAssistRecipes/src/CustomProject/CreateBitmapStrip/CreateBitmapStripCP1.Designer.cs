@@ -172,6 +172,7 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateBitmapStrip
 
         if (veBitmapName.Value != null && VSSDKAssist.Recipes.Common.Helpers.CustomPageHelper.ProjectItemExists(DictionaryService, "VSPackageProject", "BitmapDestinationFolder", veBitmapName.Value.ToString() + VSSDKAssist.Properties.Resources.BmpExtension))
         {
+          errorProvider.SetError(this.veBitmapName, VSSDKAssist.Properties.Resources.InvalidValue);
           return false;
         }
 
@@ -248,7 +249,7 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateBitmapStrip
       }
       else
       {
-        DictionaryService.SetValue("BitmapStripName", veBitmapName.Value.ToString());
+        DictionaryService.SetValue("BitmapStripName", (string)veBitmapName.Value);
       }
     }
 

@@ -105,7 +105,7 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateBitmapStrip
           else 
           {
             System.IO.FileInfo fileInfo = new System.IO.FileInfo(value);
-            if (fileInfo.Extension != VSSDKAssist.Properties.Resources.IcoExtension)
+            if (!string.Equals(fileInfo.Extension, VSSDKAssist.Properties.Resources.IcoExtension, System.StringComparison.OrdinalIgnoreCase))
             {
               Validation.AppendErrorText(row.Cells[column.Index], VSSDKAssist.Properties.Resources.InvalidValue);
               result = false;

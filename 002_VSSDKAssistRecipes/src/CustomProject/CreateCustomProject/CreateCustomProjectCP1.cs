@@ -159,6 +159,7 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
                          // "FooProject.cs". The lookup reads both keys from the dictionary, so
                          // they must be set before this runs.
                          if (Recipes.Common.Helpers.CustomPageHelper.ProjectItemExists(DictionaryService, "VSPackageProject", "DestinationFolder", projectFileName + "." + DictionaryService.GetValue("LanguageExtension").ToString())) {
+                              errorProvider.SetError(veProjectName, VSSDKAssist.Properties.Resources.InvalidValue);
                               return false;
                          }
                     }
@@ -324,7 +325,7 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
                System.Drawing.Bitmap bitmap = VSSDKAssist.Recipes.Common.Helpers.CustomPageHelper.GetBitmapResource("Project");
 
                if (bitmap != null) {
-                    VSSDKAssist.Recipes.Common.CustomPages.InfoForm infoForm = new VSSDKAssist.Recipes.Common.CustomPages.InfoForm(bitmap);
+                    using (VSSDKAssist.Recipes.Common.CustomPages.InfoForm infoForm = new VSSDKAssist.Recipes.Common.CustomPages.InfoForm(bitmap))
                     infoForm.ShowDialog();
                }
           }
@@ -337,7 +338,7 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
                System.Drawing.Bitmap bitmap = VSSDKAssist.Recipes.Common.Helpers.CustomPageHelper.GetBitmapResource("Project");
 
                if (bitmap != null) {
-                    VSSDKAssist.Recipes.Common.CustomPages.InfoForm infoForm = new VSSDKAssist.Recipes.Common.CustomPages.InfoForm(bitmap);
+                    using (VSSDKAssist.Recipes.Common.CustomPages.InfoForm infoForm = new VSSDKAssist.Recipes.Common.CustomPages.InfoForm(bitmap))
                     infoForm.ShowDialog();
                }
           }

@@ -290,7 +290,7 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
 			// nothing on click.
 			if (image != null)
 			{
-				InfoForm dialog = new InfoForm(image);
+				using (InfoForm dialog = new InfoForm(image))
 				dialog.ShowDialog();
 			}
 		}

@@ -108,13 +108,13 @@ namespace VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject
         }
         
         [Microsoft.Practices.WizardFramework.CustomWizardPage.RecipeArgument]
-        public VSSDKAssist.Enums.FlavorProjectType TypeOfFlavor
+        public VSSDKAssist.Enums.FlavorProjectType? TypeOfFlavor
         {
             get
             {
                 // The cast relies on the EnumConverter set in the Site setter, which makes Value a
-                // FlavorProjectType.
-                return (Enums.FlavorProjectType)veTypeOfFlavor.Value;
+                // FlavorProjectType, or null for text it cannot parse.
+                return (Enums.FlavorProjectType?)veTypeOfFlavor.Value;
             }
             set
             {
@@ -143,6 +143,7 @@ namespace VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject
                     // exists in the destination folder.
                     if (CustomPageHelper.ProjectItemExists(DictionaryService, "VSPackageProject", "DestinationFolder", projectName + "." + DictionaryService.GetValue("LanguageExtension").ToString()))
                     {
+                        errorProvider.SetError(veProjectName, VSSDKAssist.Properties.Resources.InvalidValue);
                         return false;
                     }
                 }
@@ -286,7 +287,7 @@ namespace VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject
 
         private void veTypeOfFlavor_ValueChanged(object sender, System.ComponentModel.Design.ComponentChangedEventArgs e)
         {
-            VSSDKAssist.Enums.FlavorProjectType typeOfFlavor = (VSSDKAssist.Enums.FlavorProjectType)veTypeOfFlavor.Value;
+            VSSDKAssist.Enums.FlavorProjectType? typeOfFlavor = (VSSDKAssist.Enums.FlavorProjectType?)veTypeOfFlavor.Value;
             DictionaryService.SetValue("TypeOfFlavor", typeOfFlavor);
         }
 
@@ -299,7 +300,7 @@ namespace VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject
             System.Drawing.Bitmap bmp = CustomPageHelper.GetBitmapResource("Project");
             if (bmp != null)
             {
-                InfoForm infoForm = new InfoForm(bmp);
+                using (InfoForm infoForm = new InfoForm(bmp))
                 infoForm.ShowDialog();
             }
         }
@@ -309,7 +310,7 @@ namespace VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject
             System.Drawing.Bitmap bmp = CustomPageHelper.GetBitmapResource("Project");
             if (bmp != null)
             {
-                InfoForm infoForm = new InfoForm(bmp);
+                using (InfoForm infoForm = new InfoForm(bmp))
                 infoForm.ShowDialog();
             }
         }

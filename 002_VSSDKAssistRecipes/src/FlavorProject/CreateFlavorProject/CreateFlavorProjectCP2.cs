@@ -130,7 +130,7 @@ namespace VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject
             // Help is shown only if the resource exists.
             if (bitmap != null)
             {
-                InfoForm form = new InfoForm(bitmap);
+                using (InfoForm form = new InfoForm(bitmap))
                 form.ShowDialog();
             }
         }
