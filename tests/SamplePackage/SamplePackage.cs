@@ -15,6 +15,7 @@ namespace SamplePackage
     [InstalledProductRegistration("#110", "#112", "1.0", IconResourceID = 400)]
     [ProvideLoadKey("Standard", "1.0", "Sample Package", "Sample Company", 104)]
     [ProvideAutoLoad(UIContextGuids80.NoSolution)]
+    [ProvideAutoLoad(UIContextGuids80.SolutionExists)]
     [ProvideService(typeof(SSampleService), ServiceName = "SampleService")]
     [ProvideToolWindow(typeof(SampleToolWindow), Style = VsDockStyle.Tabbed, Orientation = ToolWindowOrientation.Right,
         Window = ToolWindowGuids80.SolutionExplorer, MultiInstances = true, Transient = true)]
@@ -26,9 +27,10 @@ namespace SamplePackage
     {
     }
 
-    // An unknown autoload context, registered under the experimental hive.
+    // An unknown autoload context, registered under the experimental hive, and a tool window with no window or visibility.
     [DefaultRegistryRoot(@"Software\Microsoft\VisualStudio\9.0Exp")]
     [ProvideAutoLoad("0a1b2c3d-0000-4000-8000-000000000001")]
+    [ProvideToolWindow(typeof(OtherToolWindow))]
     [Guid("68F3FFF7-854E-44B5-A803-1E459E085DB4")]
     public sealed class OtherPackage : Package
     {

@@ -30,9 +30,14 @@ namespace VSSDKAssist.Tests
 
                 tree.SelectedNode = package;
                 Assert.Equal("6D132E35-225F-4EA0-880A-01FD49E27E37|Software\\Microsoft\\VisualStudio\\9.0|Standard|1.0|Sample Package|Sample Company|"
-                    + "A package that provides a service and two tool windows.|NoSolution",
+                    + "A package that provides a service and two tool windows.|NoSolution, SolutionExists",
                     Texts(form, "txtPackageGuid", "txtRegistryRoot", "txtPackageMinimumVSEdition", "txtVersion", "txtProductName", "txtCompanyName", "txtDetailedInformation", "txtAutoLoad"));
                 Assert.NotNull(Find<PictureBox>(form, "pctPackageIcon").Image);
+
+                TreeNode other = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "OtherPackage");
+                tree.SelectedNode = other;
+                Assert.Equal("Software\\Microsoft\\VisualStudio\\9.0Exp|||||", Texts(form, "txtRegistryRoot", "txtPackageMinimumVSEdition", "txtVersion", "txtProductName", "txtCompanyName", "txtDetailedInformation"));
+                Assert.Null(Find<PictureBox>(form, "pctPackageIcon").Image);
 
                 tree.SelectedNode = package.Nodes[0].Nodes[0];
                 Assert.Equal("SSampleService", Texts(form, "txtServiceName"));
@@ -40,6 +45,9 @@ namespace VSSDKAssist.Tests
                 tree.SelectedNode = package.Nodes[1].Nodes[0];
                 Assert.Equal("SampleToolWindow|Tabbed|Right|SolutionExplorer|SolutionExists", Texts(form, "txtToolWindowName", "txtDockStyle", "txtOrientation", "txtWindow", "txtVisibility"));
                 Assert.True(Find<CheckBox>(form, "chkMultiInstance").Checked && Find<CheckBox>(form, "chkTransient").Checked);
+
+                tree.SelectedNode = other.Nodes[1].Nodes[0];
+                Assert.Equal("OtherToolWindow||", Texts(form, "txtToolWindowName", "txtWindow", "txtVisibility"));
 
                 File.Delete(Path.Combine(solution.Folder, "SamplePackage", "bin", "Debug", "SamplePackage.dll"));
                 Find<ToolStrip>(form, "tsMenu").Items[0].PerformClick();

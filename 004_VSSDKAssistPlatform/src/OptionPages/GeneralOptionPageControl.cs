@@ -42,6 +42,7 @@ namespace VSSDKAssist.Platform.OptionPages
                     key.SetValue(EnableVSIPLogging, 1, RegistryValueKind.DWord);
                 else
                     key.SetValue(EnableVSIPLogging, 0, RegistryValueKind.DWord);
+                key.Close();
             }
         }
     }

@@ -165,7 +165,7 @@ namespace VSSDKAssist.Platform.ToolWindows
 
         private void LoadPackageInformation(TreeNode node)
         {
-            // Fields below are written only when their attribute is found.
+            // Fields below are cleared, then written only when their attribute is found.
             this.ShowInformationGroupBoxes(false);
             this.grpPackageInformation.Visible = true;
 
@@ -173,6 +173,7 @@ namespace VSSDKAssist.Platform.ToolWindows
             if (packageType != null)
             {
                 DefaultRegistryRootAttribute attribute = GetAttribute<DefaultRegistryRootAttribute>(packageType, true);
+                this.txtRegistryRoot.Text = string.Empty;
                 if (attribute != null)
                 {
                     this.txtRegistryRoot.Text = attribute.Root;
@@ -182,6 +183,10 @@ namespace VSSDKAssist.Platform.ToolWindows
                 this.txtPackageGuid.Text = packageType.GUID.ToString("D").ToUpper();
 
                 ProvideLoadKeyAttribute loadKeyAttribute = GetAttribute<ProvideLoadKeyAttribute>(packageType, true);
+                this.txtPackageMinimumVSEdition.Text = string.Empty;
+                this.txtVersion.Text = string.Empty;
+                this.txtProductName.Text = string.Empty;
+                this.txtCompanyName.Text = string.Empty;
                 if (loadKeyAttribute != null)
                 {
                     this.txtPackageMinimumVSEdition.Text = loadKeyAttribute.MinimumEdition;
@@ -192,6 +197,8 @@ namespace VSSDKAssist.Platform.ToolWindows
                 }
 
                 InstalledProductRegistrationAttribute installedProductRegistrationAttribute = GetAttribute<InstalledProductRegistrationAttribute>(packageType, true);
+                this.txtDetailedInformation.Text = string.Empty;
+                this.pctPackageIcon.Image = null;
                 if (installedProductRegistrationAttribute != null)
                 {
                     // The resources come from whichever solution item is named "VsPackage.resx".
@@ -222,22 +229,16 @@ namespace VSSDKAssist.Platform.ToolWindows
                     }
                 }
 
-                ProvideAutoLoadAttribute autoLoadAttribute = GetAttribute<ProvideAutoLoadAttribute>(packageType, true);
-                if (autoLoadAttribute != null)
+                ProvideAutoLoadAttribute[] autoLoadAttributes = GetAttributes<ProvideAutoLoadAttribute>(packageType, true);
+                if (autoLoadAttributes.Length > 0)
                 {
                     this.chkAutoload.Checked = true;
 
                     this.txtAutoLoad.Visible = true;
                     // Known UI context GUIDs are shown by name. Any other GUID is shown uppercase
-                    // in "D" form.
-                    if (UIContextGuid.Values.ContainsKey(autoLoadAttribute.LoadGuid))
-                    {
-                        this.txtAutoLoad.Text = UIContextGuid.Values[autoLoadAttribute.LoadGuid];
-                    }
-                    else
-                    {
-                        this.txtAutoLoad.Text = autoLoadAttribute.LoadGuid.ToString("D").ToUpper();
-                    }
+                    // in "D" form. Several contexts are joined with ", ".
+                    this.txtAutoLoad.Text = string.Join(", ", Array.ConvertAll(autoLoadAttributes, autoLoadAttribute =>
+                        UIContextGuid.Values.ContainsKey(autoLoadAttribute.LoadGuid) ? UIContextGuid.Values[autoLoadAttribute.LoadGuid] : autoLoadAttribute.LoadGuid.ToString("D").ToUpper()));
                 }
                 else
                 {
@@ -273,6 +274,7 @@ namespace VSSDKAssist.Platform.ToolWindows
             this.txtToolWindowName.Text = toolWindowAttribute.ToolType.Name;
             this.txtDockStyle.Text = (toolWindowAttribute.Style).ToString();
             this.txtOrientation.Text = toolWindowAttribute.Orientation.ToString();
+            this.txtWindow.Text = string.Empty;
 
             if (!string.IsNullOrEmpty(toolWindowAttribute.Window))
             {
@@ -298,6 +300,7 @@ namespace VSSDKAssist.Platform.ToolWindows
             Type type = node.Parent.Parent.Tag as Type;
             ProvideToolWindowVisibilityAttribute[] visibilityAttributes =
                 GetAttributes<ProvideToolWindowVisibilityAttribute>(type, true);
+            this.txtVisibility.Text = string.Empty;
             foreach (ProvideToolWindowVisibilityAttribute visibilityAttribute in visibilityAttributes)
             {
                 // Visibility attributes are matched to this tool window by its type Name. Only the
@@ -325,8 +328,7 @@ namespace VSSDKAssist.Platform.ToolWindows
         {
             T[] attr = GetAttributes<T>(provider, inherit);
             // An attribute is returned only when exactly one is present. Zero or several both
-            // yield default(T), which is null for attribute types. A package with more than one
-            // autoload attribute therefore shows as not autoloaded.
+            // yield default(T), which is null for attribute types.
             if ((attr != null) && (attr.Length == 1))
             {
                 return attr[0];
