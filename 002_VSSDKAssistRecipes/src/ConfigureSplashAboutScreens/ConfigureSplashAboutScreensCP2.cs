@@ -262,7 +262,7 @@ namespace VSSDKAssist.Recipes.ConfigureSplashAboutScreens
 			if (splashScreen != null)
 			{
 				using (InfoForm iForm = new InfoForm(splashScreen))
-				iForm.ShowDialog();
+					iForm.ShowDialog();
 			}
 		}
 

@@ -246,7 +246,7 @@ namespace VSSDKAssist.Recipes.CreateVSToolWindow
 			if (image != null)
 			{
 				using (InfoForm dialog = new InfoForm(image))
-				dialog.ShowDialog();
+					dialog.ShowDialog();
 			}
 		}
 		#endregion

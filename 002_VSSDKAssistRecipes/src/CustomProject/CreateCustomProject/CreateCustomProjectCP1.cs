@@ -326,7 +326,7 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
 
                if (bitmap != null) {
                     using (VSSDKAssist.Recipes.Common.CustomPages.InfoForm infoForm = new VSSDKAssist.Recipes.Common.CustomPages.InfoForm(bitmap))
-                    infoForm.ShowDialog();
+                         infoForm.ShowDialog();
                }
           }
 
@@ -339,7 +339,7 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
 
                if (bitmap != null) {
                     using (VSSDKAssist.Recipes.Common.CustomPages.InfoForm infoForm = new VSSDKAssist.Recipes.Common.CustomPages.InfoForm(bitmap))
-                    infoForm.ShowDialog();
+                         infoForm.ShowDialog();
                }
           }
 

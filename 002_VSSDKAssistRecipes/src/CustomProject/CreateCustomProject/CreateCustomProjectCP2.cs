@@ -291,7 +291,7 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
 			if (image != null)
 			{
 				using (InfoForm dialog = new InfoForm(image))
-				dialog.ShowDialog();
+					dialog.ShowDialog();
 			}
 		}
 	}

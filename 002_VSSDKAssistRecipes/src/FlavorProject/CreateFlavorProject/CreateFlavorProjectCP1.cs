@@ -301,7 +301,7 @@ namespace VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject
             if (bmp != null)
             {
                 using (InfoForm infoForm = new InfoForm(bmp))
-                infoForm.ShowDialog();
+                    infoForm.ShowDialog();
             }
         }
 
@@ -311,7 +311,7 @@ namespace VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject
             if (bmp != null)
             {
                 using (InfoForm infoForm = new InfoForm(bmp))
-                infoForm.ShowDialog();
+                    infoForm.ShowDialog();
             }
         }
 

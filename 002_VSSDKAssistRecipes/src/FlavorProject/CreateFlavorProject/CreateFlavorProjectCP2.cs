@@ -131,7 +131,7 @@ namespace VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject
             if (bitmap != null)
             {
                 using (InfoForm form = new InfoForm(bitmap))
-                form.ShowDialog();
+                    form.ShowDialog();
             }
         }
 
