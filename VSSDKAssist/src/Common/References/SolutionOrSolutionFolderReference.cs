@@ -25,11 +25,11 @@ namespace VSSDKAssist.Recipes.Common.References
                 return true;
             }
 
-            EnvDTE.Project f = target as EnvDTE.Project;
+            EnvDTE.Project project = target as EnvDTE.Project;
 
             // Solution folders arrive as Project objects whose Object is a SolutionFolder;
             // ordinary projects and any other target, null included, fall through to false.
-            if (f != null && f.Object is EnvDTE80.SolutionFolder)
+            if (project != null && project.Object is EnvDTE80.SolutionFolder)
             {
                 return true;
             }
