@@ -7,7 +7,7 @@ namespace VSSDKAssist.Recipes.Common.Editors.Grid {
      /// </summary>
      public class RequiredConverter : TypeConverter {
           public override bool IsValid(ITypeDescriptorContext context, object value) {
-               return !string.IsNullOrEmpty((value as string));
+               return !string.IsNullOrEmpty(value as string);
           }
      }
 }
