@@ -159,13 +159,13 @@ namespace VSSDKAssist.Recipes.ConfigureSplashAboutScreens
 					veResxProjectItem.ValueType = typeof(ProjectItem);
 					//Add to the outer container
 					base.Site.Container.Add(veResxProjectItem);
-					SolutionPickerEditor editor1 = new SolutionPickerEditor();
-					StringDictionary dictionary = new StringDictionary();
+					SolutionPickerEditor editorResx = new SolutionPickerEditor();
+					StringDictionary dictionaryResx = new StringDictionary();
 					// Limits this picker to resource-file items of ResxProjectItemReference.
-					dictionary.Add("UnboundReferenceType",typeof(ResxProjectItemReference).AssemblyQualifiedName);
+					dictionaryResx.Add("UnboundReferenceType",typeof(ResxProjectItemReference).AssemblyQualifiedName);
 
-					editor1.Configure(dictionary);
-					veResxProjectItem.EditorInstance = editor1;
+					editorResx.Configure(dictionaryResx);
+					veResxProjectItem.EditorInstance = editorResx;
 					veResxProjectItem.ConverterInstance = new ProjectItemConverter();
 					veResxProjectItem.EndInit();
 
