@@ -47,7 +47,7 @@ namespace VSSDKAssist.Recipes.FlavorProject.CreateFlavorProject
                 { 
                     // Writes the display string and lets the editor turn it back into a
                     // ProjectItem.
-                    veResourcesFolder.TextBox.Text = ((TypeConverter)new ProjectItemConverter()).ConvertTo(value, typeof(string)) as string;                    
+                    veResourcesFolder.TextBox.Text = new ProjectItemConverter().ConvertTo(value, typeof(string)) as string;                    
                 } 
             }
         }
