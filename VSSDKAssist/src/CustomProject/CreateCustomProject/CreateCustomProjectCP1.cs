@@ -409,14 +409,14 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
                this.veProjectName.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
                this.veProjectName.ConverterInstance = null;
                this.veProjectName.EditorInstance = null;
-               this.veProjectName.EditorType = (System.Type)(null);
+               this.veProjectName.EditorType = null;
                this.veProjectName.ForeColor = System.Drawing.SystemColors.WindowText;
                resources.ApplyResources(this.veProjectName, "veProjectName");
                this.veProjectName.Name = "veProjectName";
                this.veProjectName.ReadOnly = false;
                this.veProjectName.ToolTip = "The name of the project class";
                this.veProjectName.ValueRequired = false;
-               this.veProjectName.ValueType = (System.Type)(null);
+               this.veProjectName.ValueType = null;
                this.veProjectName.ValueChanged += new System.ComponentModel.Design.ComponentChangedEventHandler(this.veProjectName_ValueChanged);
                // 
                // veProjectFriendlyName
@@ -425,14 +425,14 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
                this.veProjectFriendlyName.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
                this.veProjectFriendlyName.ConverterInstance = null;
                this.veProjectFriendlyName.EditorInstance = null;
-               this.veProjectFriendlyName.EditorType = (System.Type)(null);
+               this.veProjectFriendlyName.EditorType = null;
                this.veProjectFriendlyName.ForeColor = System.Drawing.SystemColors.WindowText;
                resources.ApplyResources(this.veProjectFriendlyName, "veProjectFriendlyName");
                this.veProjectFriendlyName.Name = "veProjectFriendlyName";
                this.veProjectFriendlyName.ReadOnly = false;
                this.veProjectFriendlyName.ToolTip = "The friendly name of the project";
                this.veProjectFriendlyName.ValueRequired = false;
-               this.veProjectFriendlyName.ValueType = (System.Type)(null);
+               this.veProjectFriendlyName.ValueType = null;
                this.veProjectFriendlyName.ValueChanged += new System.ComponentModel.Design.ComponentChangedEventHandler(this.veProjectFriendlyName_ValueChanged);
                //
                // lblDestinationFolder
@@ -446,14 +446,14 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
                this.veDestinationFolder.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
                this.veDestinationFolder.ConverterInstance = null;
                this.veDestinationFolder.EditorInstance = null;
-               this.veDestinationFolder.EditorType = (System.Type)(null);
+               this.veDestinationFolder.EditorType = null;
                this.veDestinationFolder.ForeColor = System.Drawing.SystemColors.WindowText;
                resources.ApplyResources(this.veDestinationFolder, "veDestinationFolder");
                this.veDestinationFolder.Name = "veDestinationFolder";
                this.veDestinationFolder.ReadOnly = false;
                this.veDestinationFolder.ToolTip = "The destination folder for the generated classes";
                this.veDestinationFolder.ValueRequired = false;
-               this.veDestinationFolder.ValueType = (System.Type)(null);
+               this.veDestinationFolder.ValueType = null;
                this.veDestinationFolder.ValueChanged += new System.ComponentModel.Design.ComponentChangedEventHandler(this.veDestinationFolder_ValueChanged);
                // 
                // veProjectDescription
@@ -462,14 +462,14 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
                this.veProjectDescription.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
                this.veProjectDescription.ConverterInstance = null;
                this.veProjectDescription.EditorInstance = null;
-               this.veProjectDescription.EditorType = (System.Type)(null);
+               this.veProjectDescription.EditorType = null;
                this.veProjectDescription.ForeColor = System.Drawing.SystemColors.WindowText;
                resources.ApplyResources(this.veProjectDescription, "veProjectDescription");
                this.veProjectDescription.Name = "veProjectDescription";
                this.veProjectDescription.ReadOnly = false;
                this.veProjectDescription.ToolTip = "The description of the project";
                this.veProjectDescription.ValueRequired = false;
-               this.veProjectDescription.ValueType = (System.Type)(null);
+               this.veProjectDescription.ValueType = null;
                this.veProjectDescription.ValueChanged += new System.ComponentModel.Design.ComponentChangedEventHandler(this.veProjectDescription_ValueChanged);
                //
                // lblProjectDescription
@@ -483,14 +483,14 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
                this.veProjectExtension.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
                this.veProjectExtension.ConverterInstance = null;
                this.veProjectExtension.EditorInstance = null;
-               this.veProjectExtension.EditorType = (System.Type)(null);
+               this.veProjectExtension.EditorType = null;
                this.veProjectExtension.ForeColor = System.Drawing.SystemColors.WindowText;
                resources.ApplyResources(this.veProjectExtension, "veProjectExtension");
                this.veProjectExtension.Name = "veProjectExtension";
                this.veProjectExtension.ReadOnly = false;
                this.veProjectExtension.ToolTip = "The type of flavor";
                this.veProjectExtension.ValueRequired = false;
-               this.veProjectExtension.ValueType = (System.Type)(null);
+               this.veProjectExtension.ValueType = null;
                this.veProjectExtension.ValueChanged += new System.ComponentModel.Design.ComponentChangedEventHandler(this.veProjectExtension_ValueChanged);
                //
                // lblProjectExtension
