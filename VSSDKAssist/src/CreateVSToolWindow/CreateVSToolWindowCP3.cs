@@ -17,7 +17,7 @@ namespace VSSDKAssist.Recipes.CreateVSToolWindow
     {
         #region Fields
         private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Label lbl;
+        private System.Windows.Forms.Label lblDockStyle;
         private Microsoft.Practices.WizardFramework.ValueEditor veDockStyle;
         private System.Windows.Forms.Label lblWindow;
         private Microsoft.Practices.WizardFramework.ValueEditor veWindowGUID;
@@ -254,7 +254,7 @@ namespace VSSDKAssist.Recipes.CreateVSToolWindow
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CreateVSToolWindowCP3));
-            this.lbl = new System.Windows.Forms.Label();
+            this.lblDockStyle = new System.Windows.Forms.Label();
             this.veDockStyle = new Microsoft.Practices.WizardFramework.ValueEditor();
             this.lblWindow = new System.Windows.Forms.Label();
             this.veWindowGUID = new Microsoft.Practices.WizardFramework.ValueEditor();
@@ -279,10 +279,10 @@ namespace VSSDKAssist.Recipes.CreateVSToolWindow
             // 
             resources.ApplyResources(this.infoPanel, "infoPanel");
             // 
-            // lbl
+            // lblDockStyle
             // 
-            resources.ApplyResources(this.lbl, "lbl");
-            this.lbl.Name = "lbl";
+            resources.ApplyResources(this.lblDockStyle, "lblDockStyle");
+            this.lblDockStyle.Name = "lblDockStyle";
             // 
             // veDockStyle
             // 
@@ -416,7 +416,7 @@ namespace VSSDKAssist.Recipes.CreateVSToolWindow
             this.Controls.Add(this.veOrientation);
             this.Controls.Add(this.lblMultiInstances);
             this.Controls.Add(this.veMultiInstances);
-            this.Controls.Add(this.lbl);
+            this.Controls.Add(this.lblDockStyle);
             this.Controls.Add(this.veDockStyle);
             this.Controls.Add(this.lblWindow);
             this.Controls.Add(this.veWindowGUID);
@@ -429,7 +429,7 @@ namespace VSSDKAssist.Recipes.CreateVSToolWindow
             this.Controls.SetChildIndex(this.veWindowGUID, 0);
             this.Controls.SetChildIndex(this.lblWindow, 0);
             this.Controls.SetChildIndex(this.veDockStyle, 0);
-            this.Controls.SetChildIndex(this.lbl, 0);
+            this.Controls.SetChildIndex(this.lblDockStyle, 0);
             this.Controls.SetChildIndex(this.veMultiInstances, 0);
             this.Controls.SetChildIndex(this.lblMultiInstances, 0);
             this.Controls.SetChildIndex(this.veOrientation, 0);
