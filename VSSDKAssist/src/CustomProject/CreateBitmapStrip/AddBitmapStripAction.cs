@@ -43,8 +43,7 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateBitmapStrip
 				// follows IconInfoList.
 				createBitmapStripAction.IconList = GetIconList();
 				createBitmapStripAction.Execute();
-				System.Drawing.Bitmap bitmap = createBitmapStripAction.Bitmap;
-				bitmap.Save(tempFile);
+				createBitmapStripAction.Bitmap.Save(tempFile);
 			}		
 
 
