@@ -190,12 +190,12 @@ namespace VSSDKAssist.Recipes.CreateVSToolWindow
 					// and converter take effect together.
 					veToolWindowIcon.ValueType=typeof(string);
 					base.Site.Container.Add(this.veToolWindowIcon);
-					FileChooserEditor bbe = new FileChooserEditor();
+					FileChooserEditor fce = new FileChooserEditor();
 					StringDictionary s = new StringDictionary();
 					s.Add("Title", VSSDKAssist.Properties.Resources.BitmapChooserTitle);
 					s.Add("Filter", VSSDKAssist.Properties.Resources.BitmapChooserFilter);
-					bbe.Configure(s);
-					this.veToolWindowIcon.EditorInstance = bbe;
+					fce.Configure(s);
+					this.veToolWindowIcon.EditorInstance = fce;
 					this.veToolWindowIcon.EndInit();
 				}
 			}

@@ -245,12 +245,12 @@ namespace VSSDKAssist.Recipes.CustomProject.CreateCustomProject
 					this.veProjectIcon.BeginInit();
 					veProjectIcon.ValueType=typeof(string);
 					base.Site.Container.Add(this.veProjectIcon);
-					FileChooserEditor bbe = new FileChooserEditor();
+					FileChooserEditor fce = new FileChooserEditor();
 					StringDictionary s = new StringDictionary();
 					s.Add("Title", VSSDKAssist.Properties.Resources.IconChooserTitle);
 					s.Add("Filter", VSSDKAssist.Properties.Resources.IconChooserFilter);
-					bbe.Configure(s);
-					this.veProjectIcon.EditorInstance = bbe;
+					fce.Configure(s);
+					this.veProjectIcon.EditorInstance = fce;
 					this.veProjectIcon.EndInit();
 
 				}
