@@ -112,9 +112,9 @@ namespace VSSDKAssist.Platform.ToolWindows
         {
             TreeNode node = new TreeNode("Services", -1, -1);
             ProvideServiceAttribute[] serviceAttributes = GetAttributes<ProvideServiceAttribute>(packageType, true);
-            foreach (ProvideServiceAttribute serviceAttributute in serviceAttributes)
+            foreach (ProvideServiceAttribute serviceAttribute in serviceAttributes)
             {
-                ServiceNode service = new ServiceNode(serviceAttributute.ServiceName, serviceAttributute);
+                ServiceNode service = new ServiceNode(serviceAttribute.ServiceName, serviceAttribute);
                 node.Nodes.Add(service);
             }
             return node;
@@ -124,9 +124,9 @@ namespace VSSDKAssist.Platform.ToolWindows
         {
             TreeNode node = new TreeNode("ToolWindows", -1, -1);
             ProvideToolWindowAttribute[] toolWindowAttributes = GetAttributes<ProvideToolWindowAttribute>(packageType, true);
-            foreach (ProvideToolWindowAttribute toolWindowAttributte in toolWindowAttributes)
+            foreach (ProvideToolWindowAttribute toolWindowAttribute in toolWindowAttributes)
             {
-                ToolWindowNode toolWindow = new ToolWindowNode(toolWindowAttributte.ToolType.Name, toolWindowAttributte);
+                ToolWindowNode toolWindow = new ToolWindowNode(toolWindowAttribute.ToolType.Name, toolWindowAttribute);
                 node.Nodes.Add(toolWindow);
             }
             return node;
