@@ -224,7 +224,7 @@ namespace VSSDKAssist.Platform.ToolWindows
                         Bitmap iconValue = ResxHelper.GetResxValueById<Bitmap>(this.serviceProvider, itemPath, installedProductRegistrationAttribute.IconResourceID.ToString());
                         if (iconValue != null)
                         {
-                            this.pctPackageIcon.Image = (Image)iconValue;
+                            this.pctPackageIcon.Image = iconValue;
                         }
                     }
                 }
@@ -272,7 +272,7 @@ namespace VSSDKAssist.Platform.ToolWindows
             var toolWindowAttribute = node.Tag as ProvideToolWindowAttribute;
 
             this.txtToolWindowName.Text = toolWindowAttribute.ToolType.Name;
-            this.txtDockStyle.Text = (toolWindowAttribute.Style).ToString();
+            this.txtDockStyle.Text = toolWindowAttribute.Style.ToString();
             this.txtOrientation.Text = toolWindowAttribute.Orientation.ToString();
             this.txtWindow.Text = string.Empty;
 
