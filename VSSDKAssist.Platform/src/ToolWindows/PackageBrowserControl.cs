@@ -342,8 +342,7 @@ namespace VSSDKAssist.Platform.ToolWindows
         /// </summary>
         public static T[] GetAttributes<T>(ICustomAttributeProvider provider, bool inherit)
         {
-            object[] attrs = null;
-            attrs = provider.GetCustomAttributes(typeof(T), inherit);
+            object[] attrs = provider.GetCustomAttributes(typeof(T), inherit);
             if (attrs == null)
             {
                 return new T[0];
