@@ -112,9 +112,9 @@ namespace VSSDKAssist.Platform.ToolWindows
         {
             TreeNode node = new TreeNode("Services", -1, -1);
             ProvideServiceAttribute[] serviceAttributes = GetAttributes<ProvideServiceAttribute>(packageType, true);
-            foreach (ProvideServiceAttribute serviceAttributute in serviceAttributes)
+            foreach (ProvideServiceAttribute serviceAttribute in serviceAttributes)
             {
-                ServiceNode service = new ServiceNode(serviceAttributute.ServiceName, serviceAttributute);
+                ServiceNode service = new ServiceNode(serviceAttribute.ServiceName, serviceAttribute);
                 node.Nodes.Add(service);
             }
             return node;
@@ -124,9 +124,9 @@ namespace VSSDKAssist.Platform.ToolWindows
         {
             TreeNode node = new TreeNode("ToolWindows", -1, -1);
             ProvideToolWindowAttribute[] toolWindowAttributes = GetAttributes<ProvideToolWindowAttribute>(packageType, true);
-            foreach (ProvideToolWindowAttribute toolWindowAttributte in toolWindowAttributes)
+            foreach (ProvideToolWindowAttribute toolWindowAttribute in toolWindowAttributes)
             {
-                ToolWindowNode toolWindow = new ToolWindowNode(toolWindowAttributte.ToolType.Name, toolWindowAttributte);
+                ToolWindowNode toolWindow = new ToolWindowNode(toolWindowAttribute.ToolType.Name, toolWindowAttribute);
                 node.Nodes.Add(toolWindow);
             }
             return node;
@@ -224,7 +224,7 @@ namespace VSSDKAssist.Platform.ToolWindows
                         Bitmap iconValue = ResxHelper.GetResxValueById<Bitmap>(this.serviceProvider, itemPath, installedProductRegistrationAttribute.IconResourceID.ToString());
                         if (iconValue != null)
                         {
-                            this.pctPackageIcon.Image = (Image)iconValue;
+                            this.pctPackageIcon.Image = iconValue;
                         }
                     }
                 }
@@ -272,7 +272,7 @@ namespace VSSDKAssist.Platform.ToolWindows
             var toolWindowAttribute = node.Tag as ProvideToolWindowAttribute;
 
             this.txtToolWindowName.Text = toolWindowAttribute.ToolType.Name;
-            this.txtDockStyle.Text = (toolWindowAttribute.Style).ToString();
+            this.txtDockStyle.Text = toolWindowAttribute.Style.ToString();
             this.txtOrientation.Text = toolWindowAttribute.Orientation.ToString();
             this.txtWindow.Text = string.Empty;
 
@@ -342,8 +342,7 @@ namespace VSSDKAssist.Platform.ToolWindows
         /// </summary>
         public static T[] GetAttributes<T>(ICustomAttributeProvider provider, bool inherit)
         {
-            object[] attrs = null;
-            attrs = provider.GetCustomAttributes(typeof(T), inherit);
+            object[] attrs = provider.GetCustomAttributes(typeof(T), inherit);
             if (attrs == null)
             {
                 return new T[0];
