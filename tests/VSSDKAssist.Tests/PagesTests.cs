@@ -209,7 +209,7 @@ namespace VSSDKAssist.Tests
         /// <summary>The arguments' values joined by '|'; project items by name.</summary>
         private static string Values(IDictionaryService arguments, params string[] names)
         {
-            return string.Join("|", names.Select(n => arguments.GetValue(n) is ProjectItem item ? (object)item.Name : arguments.GetValue(n)));
+            return string.Join("|", names.Select(n => arguments.GetValue(n) is ProjectItem item ? item.Name : arguments.GetValue(n)));
         }
 
         /// <summary>The pages of a wizard on the solution's project Pkg, sited as the recipe host sites them, with the arguments.</summary>
